@@ -1,0 +1,5 @@
+public class LookupTable
+{
+	public string[] Keys;
+	public string[] Values;
+}

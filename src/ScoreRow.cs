@@ -1,0 +1,83 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ScoreRow : MonoBehaviour {
+    public Text TitleText;
+    public LabelColorizer[] Cells;
+
+    public void SetCells(string[] values, int payStep) {
+        for (int i = 0; i < 5; i++) {
+            Cells[i].gameObject.SetActive(false);
+        }
+
+        if (values[0] == LiteralText.bkq("")) {
+            Cells[0].Label.text = "";
+            Cells[0].Marker.color = Color.green;
+            Cells[0].gameObject.SetActive(true);
+            startEffect = 1;
+            return;
+        }
+
+        for (int i = 0; i < values.Length; i++) {
+            Cells[i].gameObject.SetActive(true);
+            Cells[i].Label.text = values[i];
+            Cells[i].Label.color = Color.black;
+            Cells[i].Marker.color = Color.white;
+        }
+
+        SomText = values.Length;
+        if (payStep > -1) {
+            if (values.Length == 1) {
+                CancelInvoke(LiteralText.bkq(""));
+                startEffect = 1;
+                InvokeRepeating(LiteralText.bkq(""), 0.3f, 0.3f);
+            } else {
+                CancelInvoke(LiteralText.bkq(""));
+                Cells[0].gameObject.SetActive(true);
+            }
+
+        } else {
+            if (values.Length == 2) {
+                CancelInvoke(LiteralText.bkq(""));
+                startEffect = 2;
+                InvokeRepeating(LiteralText.bkq(""), 0.3f, 0.3f);
+            } else {
+                CancelInvoke(LiteralText.bkq(""));
+                Cells[0].gameObject.SetActive(true);
+            }
+        }
+        
+    }
+
+    void piscar() {
+        if (startEffect == 1) {
+            Cells[0].gameObject.SetActive(!Cells[0].gameObject.activeSelf);
+        } else {
+            Cells[0].gameObject.SetActive(!Cells[0].gameObject.activeSelf);
+            Cells[1].gameObject.SetActive(!Cells[1].gameObject.activeSelf);
+        }
+    }
+
+    string[] resN = new string[]{ LiteralText.bkp("oFU="), LiteralText.bkp("sEU="), LiteralText.bkp("uk4=") };
+    int SomText = 4;
+    int startEffect = 2;
+
+    public void SetBadge(int onError) {
+        if (onError == 255) {
+            Cells[SomText].gameObject.SetActive(false);
+            return;
+        }
+        if (SomText>4)
+            SomText = 4;
+        Cells[SomText].Label.text = resN[onError];
+        Cells[SomText].gameObject.SetActive(true);
+    }
+
+    void Start () {
+    
+    }
+
+    void Update () {
+    
+    }
+}

@@ -45,6 +45,8 @@ public class AppConfig : MonoBehaviour {
 	public static string ProfileId = LiteralText.bik("");
 	public static string BaseLink = LiteralText.bik("");
 	public static string SavedLogin = LiteralText.bik("");
+	public static string ReportBaseUrl = string.Empty;
+	public static string ReportSuffix = string.Empty;
 	
 	public static void Init()
 	{

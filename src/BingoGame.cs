@@ -3034,7 +3034,7 @@ public partial class BingoGame : MonoBehaviour
 			base.StartCoroutine(this.getUserInfo());
 		}
 		yield return new WaitForSeconds(3f);
-		this.AnnounceWinner(this.winnerStage);
+		this.ShowPrizeWinners(this.winnerStage);
 		yield break;
 	}
 
@@ -3051,10 +3051,23 @@ public partial class BingoGame : MonoBehaviour
 
 	private void FinishRound()
 	{
+		base.Invoke(nameof(this.reset), 30f);
 	}
 
 	private void UpdatePrizes()
 	{
+		if (this.fantasia.et())
+		{
+			this.PrizeLabels[0].text = this.fantasia.eu();
+			this.PrizeLabels[1].text = this.fantasia.ew();
+			this.PrizeLabels[2].text = this.fantasia.ey();
+		}
+		else
+		{
+			this.PrizeLabels[0].text = this.FirstPrizeText;
+			this.PrizeLabels[1].text = this.SecondPrizeText;
+			this.PrizeLabels[2].text = this.ThirdPrizeText;
+		}
 	}
 
 	public void showSenha()

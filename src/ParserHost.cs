@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using Leguar.TotalJSON;
 
 internal class ParserHost
 {
@@ -16,6 +17,30 @@ internal class ParserHost
 	internal CharReader GetReader()
 	{
 		return this.reader;
+	}
+
+	internal JsonValue ReadValue()
+	{
+		char c = this.reader.ReadNonWhitespace();
+		switch (c)
+		{
+			case '{':
+				return JSON.ReadObject(this, false, false, false);
+			case '[':
+				return JArray.ReadArray(this, false);
+			case '"':
+				return new JString(JString.ReadStringBody(this));
+			case 't':
+			case 'f':
+				return JBoolean.ReadBoolean(this, c == 't');
+			case 'n':
+				return JsonNull.ReadNull(this);
+		}
+		if (c == '-' || char.IsDigit(c))
+		{
+			return JNumber.ReadNumber(this, c);
+		}
+		throw JsonParseException.ErrorWithReaderContext("Unexpected character '" + c + "'", this);
 	}
 
 	internal bool HasNonWhitespace()

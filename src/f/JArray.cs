@@ -1,4 +1,4 @@
-namespace f
+namespace Leguar.TotalJSON
 {
 	public class JArray : JsonValue
 	{

@@ -1,6 +1,6 @@
 using System;
 
-namespace f
+namespace Leguar.TotalJSON
 {
     public class JBoolean : JsonValue
     {

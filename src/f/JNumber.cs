@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-namespace f
+namespace Leguar.TotalJSON
 {
     public class JNumber : JsonValue
     {

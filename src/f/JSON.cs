@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Leguar.TotalJSON;
-namespace f
+namespace Leguar.TotalJSON
 {
 	[System.Reflection.DefaultMemberAttribute("Item")]
 	public class JSON : JsonValue
@@ -42,7 +42,7 @@ namespace f
 						{
 							string key = (string)keyObject;
 							object rawValue = source[keyObject];
-							JsonValue value = CommonHelpers.wk(rawValue);
+							JsonValue value = CommonHelpers.WrapValue(rawValue);
 							if (value == null)
 							{
 								throw new JsonUnexpectedValueException(rawValue, LiteralText.bvd("") + key + LiteralText.bvd(""));
@@ -360,7 +360,7 @@ namespace f
 						}
 						else
 						{
-							JsonValue jsonValue = CommonHelpers.wk(value);
+							JsonValue jsonValue = CommonHelpers.WrapValue(value);
 							if (jsonValue == null)
 							{
 								throw new JsonUnexpectedValueException(value, LiteralText.bvo("JWFsdWU="));
@@ -413,7 +413,7 @@ namespace f
 					}
 					else
 					{
-						JsonValue jsonValue = CommonHelpers.wk(value);
+						JsonValue jsonValue = CommonHelpers.WrapValue(value);
 						if (jsonValue == null)
 						{
 							throw new JsonUnexpectedValueException(value, LiteralText.bvp(""));
@@ -478,7 +478,7 @@ namespace f
 						}
 						else
 						{
-							JsonValue jsonValue = CommonHelpers.wk(value);
+							JsonValue jsonValue = CommonHelpers.WrapValue(value);
 							if (jsonValue == null)
 							{
 								throw new JsonUnexpectedValueException(value, LiteralText.bvq("YmFsdWU="));
@@ -789,7 +789,7 @@ namespace f
 				{
 					throw global::JsonParseException.ErrorWithReaderContext(LiteralText.bwc("") + current + LiteralText.bwc(""), parser);
 				}
-				result.Add(key, parser.ww());
+				result.Add(key, parser.ReadValue());
 				current = reader.ReadNonWhitespace();
 				if (current == '}')
 				{
@@ -810,7 +810,7 @@ namespace f
 
 		public static JSON FromObject(object source, global::JsonFlagHolder settings)
 		{
-			JsonValue value = CommonHelpers.wl(source, settings);
+			JsonValue value = CommonHelpers.WrapObject(source, settings);
 			if (value == null)
 			{
 				throw new JsonTypeException(LiteralText.bwd(""),source,LiteralText.bwd(""));

@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class BingoCard : Object
+{
+	public string rodada;
+
+	public int Points;
+
+	public int PendingDraws;
+
+	public int[] Numbers = new int[15];
+
+	public bool[] Marked = new bool[15];
+
+	public string PlayerName;
+
+	public int Prize;
+
+	public bool EnableSound = true;
+
+	public bool EnableAutoMark = true;
+
+	public bool Column0Complete;
+
+	public bool Column1Complete;
+
+	public bool Column2Complete;
+
+	public bool Row0Complete;
+
+	public bool Row1Complete;
+
+	public bool Row2Complete;
+
+	public bool CardFull;
+
+	public void MarkNumber(int number)
+	{
+		for (int i = 0; i < 15; i++)
+		{
+			if (this.Numbers[i] == number)
+			{
+				this.Marked[i] = true;
+			}
+		}
+		this.Column0Complete = this.CountMarks(0) >= 4;
+		this.Column1Complete = this.CountMarks(1) >= 4;
+		this.Column2Complete = this.CountMarks(2) >= 4;
+		this.Row0Complete = this.CountMarks(0) == 5;
+		this.Row1Complete = this.CountMarks(1) == 5;
+		this.Row2Complete = this.CountMarks(2) == 5;
+		this.CardFull = this.GetUnmarkedNumbers().Length == 0;
+	}
+
+	private int CountMarks(int group)
+	{
+		int count = 0;
+		for (int i = group * 5; i < group * 5 + 5; i++)
+		{
+			if (this.Marked[i])
+			{
+				count++;
+			}
+		}
+		return count;
+	}
+
+	public int GetScore(int stage)
+	{
+		if (stage < 1)
+		{
+			return System.Math.Max(this.CountMarks(0), System.Math.Max(this.CountMarks(1), this.CountMarks(2)));
+		}
+		return 15 - this.GetUnmarkedNumbers().Length;
+	}
+
+	public string[] GetRow1Numbers()
+	{
+		return this.GetUnmarkedInGroup(1);
+	}
+
+	public int GetBestGroup(int stage)
+	{
+		int pattern = (stage < 0) ? 4 : 5;
+		int best = -1;
+		int bestMissing = int.MaxValue;
+		for (int group = 0; group < 3; group++)
+		{
+			int marks = this.CountMarks(group);
+			int missing = System.Math.Max(pattern - marks, 0);
+			if (marks > 0 && missing < bestMissing)
+			{
+				best = group;
+				bestMissing = missing;
+			}
+		}
+		return best;
+	}
+
+	public string[] GetUnmarkedInGroup(int group)
+	{
+		return this.Unmarked(group * 5, group * 5 + 5);
+	}
+
+	public string[] GetUnmarkedNumbers()
+	{
+		return this.Unmarked(0, 15);
+	}
+
+	private string[] Unmarked(int from, int to)
+	{
+		List<string> numbers = new List<string>();
+		for (int i = from; i < to; i++)
+		{
+			if (!this.Marked[i])
+			{
+				numbers.Add(this.Numbers[i].ToString());
+			}
+		}
+		return numbers.ToArray();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class DeviceIdProvider
+{
+	public string GetDeviceId()
+	{
+		return SystemInfo.deviceUniqueIdentifier;
+	}
+}

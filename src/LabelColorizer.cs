@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LabelColorizer : MonoBehaviour
+{
+	public Text Label;
+
+	public Graphic Marker;
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class NetworkClient : MonoBehaviour
+{
+	public delegate void NetworkCallback(bool accepted, string round, string target);
+
+	public Text QuestionText;
+
+	private NetworkCallback listeners;
+
+	private string round;
+
+	private string target;
+
+	public void rh(NetworkCallback callback)
+	{
+		this.listeners += callback;
+	}
+
+	public void ri(NetworkCallback callback)
+	{
+		this.listeners -= callback;
+	}
+
+	public void rj(string message, string round, string target)
+	{
+		this.round = round;
+		this.target = target;
+		this.QuestionText.text = message;
+		base.gameObject.SetActive(true);
+	}
+
+	public void Accept()
+	{
+		this.Reply(true);
+	}
+
+	public void Refuse()
+	{
+		this.Reply(false);
+	}
+
+	private void Reply(bool accepted)
+	{
+		base.gameObject.SetActive(false);
+		if (this.listeners != null)
+		{
+			this.listeners(accepted, this.round, this.target);
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class StageBar : MonoBehaviour
+{
+	public GameObject[] Stages;
+
+	public void fc(int stage)
+	{
+		for (int i = 0; i < this.Stages.Length; i++)
+		{
+			this.Stages[i].SetActive(i == stage);
+		}
+	}
+}

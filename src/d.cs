@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class d : MonoBehaviour
+{
+	public Image Bar;
+
+	public Text Caption;
+
+	public void setValue(float progress, string label)
+	{
+		this.Bar.fillAmount = progress;
+		this.Caption.text = label;
+	}
+}

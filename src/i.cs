@@ -1,0 +1,7 @@
+public class i : e
+{
+	public void w(string message)
+	{
+		base.d(message);
+	}
+}

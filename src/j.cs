@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class j : MonoBehaviour
+{
+	public Text TimeText;
+
+	public void Init()
+	{
+		base.gameObject.SetActive(true);
+	}
+
+	public void deInit()
+	{
+		base.gameObject.SetActive(false);
+	}
+
+	public void x(int hours, int minutes, int seconds)
+	{
+		this.TimeText.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
+	}
+}

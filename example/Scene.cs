@@ -82,7 +82,7 @@ public class Scene
 		return this.shared.Values.First(b => b.GetType().Name == typeName);
 	}
 
-	// Runs frames of scaled time, letting real time pass for the requests in flight.
+	// Runs the loop in real time, a frame each 20 ms, for the given seconds or until done.
 	public void Wait(float seconds)
 	{
 		this.RunUntil(() => false, seconds);
@@ -90,15 +90,14 @@ public class Scene
 
 	public bool RunUntil(Func<bool> done, float seconds)
 	{
-		DateTime end = DateTime.Now.AddSeconds(seconds);
-		for (float t = 0f; t < seconds && DateTime.Now < end && !Engine.QuitRequested; t += 0.02f)
+		for (float t = 0f; t < seconds && !Engine.QuitRequested; t += 0.02f)
 		{
 			if (done())
 			{
 				return true;
 			}
 			Engine.Step(0.02f);
-			Thread.Sleep(1);
+			Thread.Sleep(20);
 		}
 		return done();
 	}

@@ -1,0 +1,52 @@
+using Xunit;
+
+public class LoginTests : SceneTest
+{
+	[Fact]
+	public void EmptyClubShowsItsMessageAndTheFailedLookup()
+	{
+		LoginPanel login = Get<LoginPanel>();
+		login.ClubInput.text = string.Empty;
+
+		login.doLogin();
+		Assert.Equal("Associado não informado", login.StatusLabel.text);
+
+		Assert.True(scene.RunUntil(() => Get<BingoGame>().MessagePopup.gameObject.activeSelf, 5f));
+		Assert.StartsWith(LocalizedText.GetLocalizedText09() + "SA==", Get<BingoGame>().MessagePopup.MessageText.text);
+	}
+
+	[Fact]
+	public void LookupAnswerSignsInOnItsServer()
+	{
+		TestServer server = null;
+		server = new TestServer(url => url == "/club7" ? server.Url + "Hfantasy" : "NOSI");
+		using (server)
+		{
+			LoginPanel login = Get<LoginPanel>();
+			login.ClubInput.text = server.Url + "club7";
+			login.UserInput.text = "ana";
+
+			login.doLogin();
+
+			Assert.True(scene.RunUntil(() => Get<BingoGame>().IsRejected, 5f));
+			Assert.Equal("/club7", server.Requests[0]);
+			Assert.Equal(server.Url, AppConfig.ServerPrefix);
+			Assert.StartsWith("/ana", server.Requests[1]);
+			Assert.False(login.LoginButtons[0].interactable);
+			Assert.Equal("fantasyQHwg" + server.Url + "club7", login.ClubInput.text);
+			Assert.True(Get<BingoGame>().MessagePopup.gameObject.activeSelf);
+		}
+	}
+
+	[Fact]
+	public void RefusedLookupShowsTheErrorInThePopup()
+	{
+		LoginPanel login = Get<LoginPanel>();
+		login.ClubInput.text = TestServer.ClosedUrl();
+
+		login.doLogin();
+
+		Assert.True(scene.RunUntil(() => Get<BingoGame>().MessagePopup.gameObject.activeSelf, 10f));
+		Assert.Contains("refused", Get<BingoGame>().MessagePopup.MessageText.text);
+	}
+}

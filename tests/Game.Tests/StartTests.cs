@@ -1,0 +1,86 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class StartTests : SceneTest
+{
+	[Fact]
+	public void StartShowsTheSignedOutGame()
+	{
+		BingoGame game = Get<BingoGame>();
+
+		Assert.True(game.LoadingOverlay.activeSelf);
+		Assert.True(Logged("Coroutine 'UmFuZ3VhZ2U=' couldn't be started!"));
+		Assert.Equal(SystemInfo.deviceUniqueIdentifier, AppConfig.StatusText);
+		Assert.Equal(AppConfig.StatusText, Get<LoginPanel>().ServerLabel.text);
+		Assert.True(game.AutoPlayToggle.gameObject.activeSelf);
+		Assert.True(game.OptionsButton.gameObject.activeSelf);
+		Assert.False(game.PurchaseButton.gameObject.activeSelf);
+		Assert.False(game.ReplayButton.gameObject.activeSelf);
+		Assert.All(game.ActionButtons, button => Assert.False(button.interactable));
+		Assert.Equal(LocalizedText.GetLocalizedText26(), Get<MainScreenController>().RankText.text);
+		Assert.Equal(LocalizedText.GetLocalizedText05(), Get<MainScreenController>().HeaderText.text);
+	}
+
+	[Fact]
+	public void LanguageChangesTheTexts()
+	{
+		MainScreenController main = Get<MainScreenController>();
+		string before = main.RankText.text;
+
+		LocalizedText.SetLanguage(1);
+		main.RefreshAll();
+
+		Assert.NotEqual(before, main.RankText.text);
+		Assert.Equal(LocalizedText.GetLocalizedText26(), main.RankText.text);
+		Assert.Equal(LocalizedText.GetLocalizedText87(), main.LuckText.text);
+	}
+
+	[Fact]
+	public void MenusOpenAndCloseTheirPanels()
+	{
+		BingoGame game = Get<BingoGame>();
+
+		game.showOptMenu();
+		Assert.True(game.OptionsMenu.activeSelf);
+		game.fechaOptMenu();
+		Assert.False(game.OptionsMenu.activeSelf);
+
+		foreach (var (open, panel) in new (System.Action, GameObject)[] { (game.showSenha, game.PasswordPanel), (game.showMovimentos, game.MovesPanel), (game.showApuracao, game.ResultsPanel), (game.showRelogio, game.ClockPanel), (game.showConsulta, game.QueryPanel) })
+		{
+			game.showOptMenu();
+			open();
+			Assert.True(panel.activeSelf);
+			Assert.False(game.OptionsMenu.activeSelf);
+		}
+		Assert.Equal("DG9uc3VsdGE=", game.CurrentScreen);
+
+		game.showOptMenu();
+		game.onReplay();
+		Assert.True(game.ReplayView.activeSelf);
+		Assert.False(game.OptionsMenu.activeSelf);
+		game.onCloseReplay();
+		Assert.False(game.ReplayView.activeSelf);
+	}
+
+	[Fact]
+	public void F2LogsOffAndEscapeQuits()
+	{
+		BingoGame game = Get<BingoGame>();
+		game.PotText.text = "10";
+		game.WonText.text = "5";
+		game.ActionButtons[0].interactable = true;
+
+		Engine.PressKey(KeyCode.F2);
+		scene.Wait(0.05f);
+
+		Assert.Equal(string.Empty, game.PotText.text);
+		Assert.Equal(string.Empty, game.WonText.text);
+		Assert.False(game.ActionButtons[0].interactable);
+		Assert.False(Engine.QuitRequested);
+
+		Engine.PressKey(KeyCode.Escape);
+		scene.Wait(0.05f);
+		Assert.True(Engine.QuitRequested);
+	}
+}

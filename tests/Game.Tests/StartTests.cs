@@ -23,6 +23,22 @@ public class StartTests : SceneTest
 	}
 
 	[Fact]
+	public void LoginScreenRestoresTheSavedSettings()
+	{
+		PlayerPrefs.SetString("7WV2ZW5kYQ==", "rev1");
+		PlayerPrefs.Save();
+
+		Scene restarted = Scene.Build();
+		restarted.Wait(0.1f);
+
+		LoginPanel login = restarted.Get<LoginPanel>();
+		Assert.Equal("rev1", login.ResellerInput.text);
+		Assert.True(login.ResellerInput.gameObject.activeSelf);
+		Assert.True(Logged("IndexOutOfRangeException"));
+		Assert.Equal(AppConfig.StatusText, login.ServerLabel.text);
+	}
+
+	[Fact]
 	public void LanguageChangesTheTexts()
 	{
 		MainScreenController main = Get<MainScreenController>();

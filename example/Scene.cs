@@ -107,7 +107,7 @@ public class Scene
 		foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
 			string key = c.GetType().Name + "." + field.Name;
-			if (field.GetValue(c) != null || field.IsNotSerialized)
+			if (field.GetValue(c) != null || field.IsDefined(typeof(NonSerializedAttribute), false))
 			{
 				continue;
 			}

@@ -23,7 +23,7 @@ namespace UnityEngine
 			foreach (FieldInfo field in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
 			{
 				bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
-				if (serialized && !field.IsNotSerialized && Supported(field.FieldType) && json.ValueKind == JsonValueKind.Object && json.TryGetProperty(field.Name, out JsonElement value))
+				if (serialized && !field.IsDefined(typeof(NonSerializedAttribute), false) && Supported(field.FieldType) && json.ValueKind == JsonValueKind.Object && json.TryGetProperty(field.Name, out JsonElement value))
 				{
 					field.SetValue(target, Read(value, field.FieldType));
 				}

@@ -185,14 +185,9 @@ namespace UnityEngine
 		private static void SendMessage(MonoBehaviour b, string message, params object[] args)
 		{
 			MethodInfo m = FindMethod(b.GetType(), message, args.Length);
-			if (m == null)
+			if (m != null)
 			{
-				return;
-			}
-			object result = Call(b, m, args);
-			if (result is IEnumerator routine && b.gameObject.activeInHierarchy)
-			{
-				StartCoroutine(b, routine);
+				Call(b, m, args);
 			}
 		}
 
@@ -357,12 +352,6 @@ namespace UnityEngine
 
 		internal static Object Clone(Object original, Transform parent)
 		{
-			if (!(original is GameObject) && !(original is Component))
-			{
-				Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
-				CopyFields(original, copy, new Dictionary<object, object>());
-				return copy;
-			}
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			Dictionary<object, object> map = new Dictionary<object, object>();
 			bool loading = Loading;
@@ -398,11 +387,12 @@ namespace UnityEngine
 
 		private static void CopyFields(object from, object to, Dictionary<object, object> map)
 		{
-			for (Type t = from.GetType(); t != typeof(Component) && t != typeof(Object) && t != null; t = t.BaseType)
+			for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
 			{
+				// The clone gets its own lifecycle and its own place in the hierarchy.
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (t == typeof(Transform) && f.Name == "children" || f.Name.Contains("parentTransform"))
+					if (t == typeof(MonoBehaviour) || t == typeof(Transform) && (f.Name == "children" || f.Name == "parentTransform"))
 					{
 						continue;
 					}

@@ -44,13 +44,16 @@ public class BingoCard : Object
 				this.Marked[i] = true;
 			}
 		}
-		this.Column0Complete = this.CountMarks(0) >= 4;
-		this.Column1Complete = this.CountMarks(1) >= 4;
-		this.Column2Complete = this.CountMarks(2) >= 4;
-		this.Row0Complete = this.CountMarks(0) == 5;
-		this.Row1Complete = this.CountMarks(1) == 5;
-		this.Row2Complete = this.CountMarks(2) == 5;
-		this.CardFull = this.GetUnmarkedNumbers().Length == 0;
+		int first = this.CountMarks(0);
+		int second = this.CountMarks(1);
+		int third = this.CountMarks(2);
+		this.Column0Complete = first >= 4;
+		this.Column1Complete = second >= 4;
+		this.Column2Complete = third >= 4;
+		this.Row0Complete = first == 5;
+		this.Row1Complete = second == 5;
+		this.Row2Complete = third == 5;
+		this.CardFull = first + second + third == 15;
 	}
 
 	private int CountMarks(int group)
@@ -72,7 +75,7 @@ public class BingoCard : Object
 		{
 			return System.Math.Max(this.CountMarks(0), System.Math.Max(this.CountMarks(1), this.CountMarks(2)));
 		}
-		return 15 - this.GetUnmarkedNumbers().Length;
+		return this.CountMarks(0) + this.CountMarks(1) + this.CountMarks(2);
 	}
 
 	public string[] GetRow1Numbers()

@@ -72,27 +72,21 @@ namespace UnityEngine
 			Type element = ElementType(type);
 			if (element != null)
 			{
-				List<object> items = new List<object>();
+				IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
 				if (value.ValueKind == JsonValueKind.Array)
 				{
 					foreach (JsonElement item in value.EnumerateArray())
 					{
-						items.Add(Read(item, element));
+						list.Add(Read(item, element));
 					}
 				}
-				IList list = type.IsArray ? Array.CreateInstance(element, items.Count) : (IList)Activator.CreateInstance(type);
-				for (int i = 0; i < items.Count; i++)
+				if (!type.IsArray)
 				{
-					if (type.IsArray)
-					{
-						list[i] = items[i];
-					}
-					else
-					{
-						list.Add(items[i]);
-					}
+					return list;
 				}
-				return list;
+				Array array = Array.CreateInstance(element, list.Count);
+				list.CopyTo(array, 0);
+				return array;
 			}
 			return Fill(Activator.CreateInstance(type, true), value);
 		}

@@ -5,6 +5,9 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using ZXing;
+using ZXing.Common;
+using ZXing.QrCode;
 
 public static class Program
 {
@@ -26,6 +29,7 @@ public static class Program
 				Console.WriteLine("! " + (e.InnerException ?? e).Message);
 			}
 		}
+		PlayerPrefs.Save();
 	}
 
 	public static void Run(Scene scene, string line)
@@ -53,11 +57,30 @@ public static class Program
 			case "show":
 				Show(scene.Get(words[1]));
 				return;
+			case "qr":
+				ShowQr(line.Substring(2).Trim().Replace("\\n", "\n"));
+				break;
 			default:
-				Console.WriteLine("! commands: type, click, key, wait, show, quit");
+				Console.WriteLine("! commands: type, click, key, wait, show, qr, quit");
 				return;
 		}
 		scene.Wait(0.02f);
+	}
+
+	// Puts the picture of the text's QR code in front of the camera.
+	public static void ShowQr(string text)
+	{
+		BitMatrix matrix = new QRCodeWriter().encode(text, BarcodeFormat.QR_CODE, 200, 200);
+		Color32[] pixels = new Color32[matrix.Width * matrix.Height];
+		for (int y = 0; y < matrix.Height; y++)
+		{
+			for (int x = 0; x < matrix.Width; x++)
+			{
+				byte v = matrix[x, y] ? (byte)0 : (byte)255;
+				pixels[y * matrix.Width + x] = new Color32(v, v, v, 255);
+			}
+		}
+		WebCamTexture.HandIn(pixels, matrix.Width, matrix.Height);
 	}
 
 	private static void Show(MonoBehaviour component)

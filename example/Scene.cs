@@ -111,6 +111,12 @@ public class Scene
 			{
 				continue;
 			}
+			// The serializer never leaves a string null: the scene holds it as an empty string.
+			if (field.FieldType == typeof(string))
+			{
+				field.SetValue(c, string.Empty);
+				continue;
+			}
 			Type element = field.FieldType.GetElementType();
 			if (field.FieldType.IsArray && (element == typeof(Color) || typeof(UnityEngine.Object).IsAssignableFrom(element)))
 			{

@@ -39,8 +39,10 @@ namespace UnityEngine
 	{
 		public static bool runInBackground { get; set; }
 
+		// The player writes its settings to disk when it quits.
 		public static void Quit()
 		{
+			PlayerPrefs.Save();
 			Engine.QuitRequested = true;
 		}
 	}

@@ -2,27 +2,9 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
-using ZXing;
-using ZXing.Common;
-using ZXing.QrCode;
 
 public class DeviceTests : SceneTest
 {
-	private static void ShowQr(string text)
-	{
-		BitMatrix matrix = new QRCodeWriter().encode(text, BarcodeFormat.QR_CODE, 200, 200);
-		Color32[] pixels = new Color32[matrix.Width * matrix.Height];
-		for (int y = 0; y < matrix.Height; y++)
-		{
-			for (int x = 0; x < matrix.Width; x++)
-			{
-				byte v = matrix[x, y] ? (byte)0 : (byte)255;
-				pixels[y * matrix.Width + x] = new Color32(v, v, v, 255);
-			}
-		}
-		WebCamTexture.HandIn(pixels, matrix.Width, matrix.Height);
-	}
-
 	[Fact]
 	public void TicketQrLogsOffAndAsksTheTicketsServer()
 	{
@@ -35,7 +17,7 @@ public class DeviceTests : SceneTest
 
 			login.showQrReader(1);
 			Assert.True(login.QrReaderObject.activeSelf);
-			ShowQr(server.Url + "|1|2|3|ana@x|ana|R7|13-12-2026 20:05:09");
+			Program.ShowQr(server.Url + "|1|2|3|ana@x|ana|R7|13-12-2026 20:05:09");
 
 			Assert.True(scene.RunUntil(() => server.Count > 0, 5f));
 			Assert.StartsWith("/OXNpPQ==", server.Requests[0]);
@@ -45,17 +27,20 @@ public class DeviceTests : SceneTest
 	}
 
 	[Fact]
-	public void ClubQrWithoutTheClubTagLeavesTheClub()
+	public void ClubQrSetsTheClubOnlyWithTheClubTag()
 	{
 		LoginPanel login = Get<LoginPanel>();
 		login.ClubInput.text = "club1";
-		login.StatusLabel.text = "old";
-
 		login.showQrReader(0);
-		ShowQr("line1\nline2\nline3");
+
+		Program.Run(scene, "qr x\\nclub42\\nY01JTiBHQU1FUw==");
+		Assert.Equal("club42", login.ClubInput.text);
+
+		login.StatusLabel.text = "old";
+		Program.Run(scene, "qr line1\\nline2\\nline3");
 		scene.Wait(0.1f);
 
-		Assert.Equal("club1", login.ClubInput.text);
+		Assert.Equal("club42", login.ClubInput.text);
 		Assert.Equal(string.Empty, login.StatusLabel.text);
 		Assert.True(Logged("YVIg" + "line1\nline2\nline3"));
 	}

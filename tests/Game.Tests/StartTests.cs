@@ -70,6 +70,10 @@ public class StartTests : SceneTest
 			Assert.False(game.OptionsMenu.activeSelf);
 		}
 		Assert.Equal("DG9uc3VsdGE=", game.CurrentScreen);
+		ResultsScreen2 results = game.ResultsPanel.GetComponent<ResultsScreen2>();
+		Assert.Equal(LocalizedText.getWinners(), results.FirstWinner.text);
+		Assert.Equal(LocalizedText.GetCountWord(1), results.FirstPrize.text);
+		Assert.False(Logged("NullReferenceException"));
 
 		game.showOptMenu();
 		game.onReplay();
@@ -95,8 +99,10 @@ public class StartTests : SceneTest
 		Assert.False(game.ActionButtons[0].interactable);
 		Assert.False(Engine.QuitRequested);
 
+		Get<AudioPlayer>().setSndVol(0.5f);
 		Engine.PressKey(KeyCode.Escape);
 		scene.Wait(0.05f);
 		Assert.True(Engine.QuitRequested);
+		Assert.Contains("f0.5", System.IO.File.ReadAllText(PlayerPrefs.FilePath));
 	}
 }

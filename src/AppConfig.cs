@@ -63,7 +63,7 @@ public class AppConfig : MonoBehaviour {
 		byte[] btInput = encoding.GetBytes(valor);
 		
 		// hash string
-		SHA1CryptoServiceProvider cryptoTransformSHA1 = new SHA1CryptoServiceProvider();
+		using SHA1CryptoServiceProvider cryptoTransformSHA1 = new SHA1CryptoServiceProvider();
 		resultHash = BitConverter.ToString(cryptoTransformSHA1.ComputeHash(btInput));
 		return resultHash.ToLower().Replace(LiteralText.bii("yQ=="),string.Empty);
 	}
@@ -78,7 +78,7 @@ public class AppConfig : MonoBehaviour {
 		byte[] btInput = encoding.GetBytes(valor);
 		
 		// hash string
-		SHA1CryptoServiceProvider cryptoTransformSHA1 = new SHA1CryptoServiceProvider();
+		using SHA1CryptoServiceProvider cryptoTransformSHA1 = new SHA1CryptoServiceProvider();
 		resultHash = BitConverter.ToString(cryptoTransformSHA1.ComputeHash(btInput));
 		return resultHash.ToLower().Replace(LiteralText.bij("Qg=="),string.Empty);
 	}

@@ -63,6 +63,7 @@ public class BattleResultPanel : MonoBehaviour {
 				foreach (GameObject go in spawnedViews) {
 					Destroy (go);
 				}
+				spawnedViews.Clear ();
 			}
 			ListContainer.SetActive (true);
 			foreach (BingoCard card in cards) {

@@ -1096,7 +1096,7 @@ public partial class BingoGame : MonoBehaviour
 			this.PrizeProgress.setValue(0f, string.Empty);
 			if (text.Substring(0, 2) == LiteralText.bfp("rEs=") && !text.Contains(LiteralText.bfp("")))
 			{
-				if (array.Length > 14 && array[15].Split(new char[]
+				if (array.Length > 15 && array[15].Split(new char[]
 				{
 					'*'
 				}).Length > 1)
@@ -1193,7 +1193,7 @@ public partial class BingoGame : MonoBehaviour
 					base.CancelInvoke(LiteralText.bfp(""));
 					base.Invoke(LiteralText.bfp(""), 0f);
 				}
-				if (array.Length >= 14)
+				if (array.Length >= 15)
 				{
 					this.GameType = int.Parse(array[14]);
 				}
@@ -1360,7 +1360,7 @@ public partial class BingoGame : MonoBehaviour
 				{
 					string[] array4 = array[16].Split(new char[]
 					{
-						'|'
+						'%'
 					});
 					this.fantasia.set_isOn(array4[3] == LiteralText.bfp("0g=="));
 					this.fantasia.ev(array4[0]);
@@ -1993,7 +1993,7 @@ public partial class BingoGame : MonoBehaviour
 			row.eq(values[0]);
 			row.eg(this.FormatMoney(num5));
 			row.es(string.Empty);
-			if (values.Length >= 9 && int.Parse(values[8]) > 0)
+			if (values.Length >= 10 && int.Parse(values[8]) > 0)
 			{
 				row.es(LocalizedText.FormatTemplate(values[8], values[9]));
 			}
@@ -2214,7 +2214,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				LiteralText.bfs("Yw==")[0]
 			});
-			if (text.Substring(0, 2) == LiteralText.bfs("UEs=") && !et.Contains(LiteralText.bfs("")))
+			if (text.Substring(0, 2) == LiteralText.bfs("UEs=") && !text.Contains(LiteralText.bfs("")))
 			{
 				b = array[9];
 				string[] array2 = array[11].Split(new char[]
@@ -2751,7 +2751,7 @@ public partial class BingoGame : MonoBehaviour
 		WWW ca = new WWW(el);
 		yield return ca;
 		string text = ca.text.Trim();
-		if (text.Substring(0, 2) == LiteralText.bgs("AUs="))
+		if (text.Length > 1 && text.Substring(0, 2) == LiteralText.bgs("AUs="))
 		{
 			foreach (GameObject obj in this.ExtraPanels)
 			{

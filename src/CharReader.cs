@@ -16,7 +16,7 @@ internal class CharReader
 	internal bool HasNonWhitespaceLeft()
 	{
 		string text = this.text;
-		for (int i = 0; i < text.Length; i++)
+		for (int i = this.position; i < text.Length; i++)
 		{
 			if (!this.IsWhitespace(text[i]))
 			{

@@ -124,7 +124,7 @@ public class LoginPanel : MonoBehaviour {
 	IEnumerator LoginRoutine(){
 		if(this.ClubInput.text.Length < 1){
 			this.StatusLabel.text = LiteralText.bil("Associado não informado");
-			yield return null;
+			yield break;
 		}
 		string requestUrl = string.Empty;
 		if(assocLogado && this.ClubInput.text == AppConfig.SavedLogin)

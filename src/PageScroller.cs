@@ -69,7 +69,7 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
         JumpTo(StartPage);
         SetupPageDots();
         if (showPageSelection) {
-            SelectPageDot(StartPage);
+            SelectPageDot(currentPage);
         }
 
         // Setup buttons (optional)

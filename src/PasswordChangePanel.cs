@@ -56,6 +56,8 @@ public class PasswordChangePanel : MonoBehaviour {
 		if (www.error != null) {
 			print (LiteralText.Decode01("LCxzLCxzLCx//3JycnJycs="));
 			print (LiteralText.Decode01("U3Jybzo=") + www.error);
+			OnEnable ();
+			MessageText.text = www.error;
 		} else {
 			string[] pieces = www.text.Trim ().Split (LiteralText.Decode01("ag==")[0]);
 			string retorno = pieces[0];

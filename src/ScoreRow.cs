@@ -63,12 +63,12 @@ public class ScoreRow : MonoBehaviour {
     int startEffect = 2;
 
     public void SetBadge(int onError) {
+        if (SomText>4)
+            SomText = 4;
         if (onError == 255) {
             Cells[SomText].gameObject.SetActive(false);
             return;
         }
-        if (SomText>4)
-            SomText = 4;
         Cells[SomText].Label.text = resN[onError];
         Cells[SomText].gameObject.SetActive(true);
     }

@@ -356,7 +356,7 @@ namespace Leguar.TotalJSON
         {
             try
             {
-                return decimal.Parse(numberText, System.Globalization.CultureInfo.InvariantCulture);
+                return decimal.Parse(numberText, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (OverflowException)
             {

@@ -103,6 +103,9 @@ public class BoardTests : SceneTest
 		Assert.True(Logged("Trying to Invoke method: ScoreRow. couldn't be called."));
 		Assert.False(rows.Rows[2].gameObject.activeSelf);
 
+		rows.ShowItems(new[] { new RowData { Title = "dan", Values = new[] { "1", "2", "3", "4", "5" }, Badge = 255 } }, 0);
+		Assert.Equal(new[] { true, true, true, true, false }, rows.Rows[0].Cells.Select(c => c.gameObject.activeSelf));
+
 		rows.ShowItems(new[] { new RowData { Title = "cid", Values = new[] { "8" }, Badge = 1 } }, 1);
 		Assert.Equal(new[] { true, false, false, false, false }, rows.Rows[0].Cells.Select(c => c.gameObject.activeSelf));
 		Assert.False(rows.Rows[1].gameObject.activeSelf);

@@ -31,6 +31,16 @@ public class JsonTests
 		Assert.Equal(0, balls.GetObject(2).GetInt("x"));
 		Assert.Equal(0, json.GetObject("empty").Count());
 		Assert.Equal(new[] { "a", "b" }, JArray.Parse("[\"a\" , \"b\"]").ToStringArray());
+		Assert.Equal(new[] { 1000m, -0.025m }, JArray.Parse("[1e3, -2.5E-2]").ToDecimalArray());
+	}
+
+	[Fact]
+	public void ParsingFromAnOffsetReadsOnlyTheRest()
+	{
+		JsonFormatOptions options = new JsonFormatOptions { Depth = 2 };
+
+		Assert.Equal(1, JSON.ParseWithOptions("x {\"a\":1}", options).GetInt("a"));
+		Assert.Equal("5", Assert.Throws<JsonParseException>(() => JSON.ParseWithOptions("{}   ", options)).Message);
 	}
 
 	[Theory]

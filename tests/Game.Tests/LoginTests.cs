@@ -3,16 +3,21 @@ using Xunit;
 public class LoginTests : SceneTest
 {
 	[Fact]
-	public void EmptyClubShowsItsMessageAndTheFailedLookup()
+	public void EmptyClubShowsItsMessageAndSendsNoLookup()
 	{
-		LoginPanel login = Get<LoginPanel>();
-		login.ClubInput.text = string.Empty;
+		using (TestServer server = new TestServer(url => "NOSI"))
+		{
+			AppConfig.BaseLink = server.Url;
+			LoginPanel login = Get<LoginPanel>();
+			login.ClubInput.text = string.Empty;
 
-		login.doLogin();
-		Assert.Equal("Associado não informado", login.StatusLabel.text);
+			login.doLogin();
+			scene.Wait(1f);
 
-		Assert.True(scene.RunUntil(() => Get<BingoGame>().MessagePopup.gameObject.activeSelf, 5f));
-		Assert.StartsWith(LocalizedText.GetLocalizedText09() + "SA==", Get<BingoGame>().MessagePopup.MessageText.text);
+			Assert.Equal("Associado não informado", login.StatusLabel.text);
+			Assert.Equal(0, server.Count);
+			Assert.False(Get<BingoGame>().MessagePopup.gameObject.activeSelf);
+		}
 	}
 
 	[Fact]
@@ -47,6 +52,7 @@ public class LoginTests : SceneTest
 		login.doLogin();
 
 		Assert.True(scene.RunUntil(() => Get<BingoGame>().MessagePopup.gameObject.activeSelf, 10f));
+		Assert.StartsWith(LocalizedText.GetLocalizedText09() + "SA==", Get<BingoGame>().MessagePopup.MessageText.text);
 		Assert.Contains("refused", Get<BingoGame>().MessagePopup.MessageText.text);
 	}
 }

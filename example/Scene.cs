@@ -12,7 +12,7 @@ public class Scene
 	// Array lengths that the scripts index; any other array gets three elements.
 	private static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>
 	{
-		{ "f.Balls", 90 }, { "m.Numbers", 90 }, { "AudioPlayer.Zone0Clips", 90 }, { "AudioPlayer.Zone1Clips", 90 },
+		{ "DrawnBallsPanel.Balls", 90 }, { "NumberBoard.Numbers", 90 }, { "AudioPlayer.Zone0Clips", 90 }, { "AudioPlayer.Zone1Clips", 90 },
 		{ "AudioPlayer.Zone2Clips", 90 }, { "AudioPlayer.NumberClips", 15 }, { "StageBar.Stages", 4 }, { "SelectionPanel.Banners", 4 },
 		{ "CharacterPortrait.PortraitSprites", 4 }, { "RowList.Rows", 15 }, { "ScoreRow.Cells", 5 }, { "BingoCard2.Cells", 15 },
 		{ "CardView.Cells", 15 }, { "BingoGame.ExtraPanels", 15 }, { "LoginPanel.LoginButtons", 2 }, { "BattleResultPanel.EnemyViews", 2 },
@@ -38,8 +38,8 @@ public class Scene
 	// Popups, menus, dialogs and templates start hidden, as the scene has them.
 	private static readonly HashSet<string> Hidden = new HashSet<string>
 	{
-		"e", "i", "NetworkClient", "PasswordChangePanel", "RemoteDataLoader", "ResultsScreen2", "CardListController", "CardPurchaseForm",
-		"ResultPopup", "SelectionPanel", "WinnerBoard", "AutoMarker", "BattleResultPanel", "ScanController", "KeypadInput", "j", "ObjectPool",
+		"MessagePopup", "DialogPopup", "NetworkClient", "PasswordChangePanel", "RemoteDataLoader", "ResultsScreen2", "CardListController", "CardPurchaseForm",
+		"ResultPopup", "SelectionPanel", "WinnerBoard", "AutoMarker", "BattleResultPanel", "ScanController", "KeypadInput", "IdleCountdown", "ObjectPool",
 		"OptionsMenu", "ClockPanel", "QueryPanel", "ReplayView", "ErrorPanel", "WaitingPanel", "FinalPanel", "LoadingPanel", "LoadingOverlay",
 		"OfferPanel", "QrPanel", "StringDecoder", "ExtraPanel", "RowTemplate", "BallTemplate", "EnemyViewTemplate", "Template"
 	};

@@ -14,9 +14,9 @@ public partial class BingoGame : MonoBehaviour
 
 	public GameObject ErrorPanel;
 
-	public d PrizeProgress;
+	public ProgressBar PrizeProgress;
 
-	public j CountdownDisplay;
+	public IdleCountdown CountdownDisplay;
 
 	public PrizeHighlighter PrizeBlinker;
 
@@ -32,9 +32,9 @@ public partial class BingoGame : MonoBehaviour
 
 	public CharacterPortrait LampIndicator;
 
-	public e MessagePopup;
+	public MessagePopup MessagePopup;
 
-	public i DialogPopup;
+	public DialogPopup DialogPopup;
 
 	public PanelSwitcher SoundController;
 
@@ -100,13 +100,13 @@ public partial class BingoGame : MonoBehaviour
 
 	private List<GameObject> cardObjects = new List<GameObject>();
 
-	public m NumberBoard;
+	public NumberBoard NumberBoard;
 
 	public GameObject BallTemplate;
 
 	public Transform BallSpawnPoint;
 
-	public f BallDrawer;
+	public DrawnBallsPanel BallDrawer;
 
 	public AudioPlayer Announcer;
 
@@ -114,7 +114,7 @@ public partial class BingoGame : MonoBehaviour
 
 	public GameObject LoadingOverlay;
 
-	public k RowFactory;
+	public RowFactory RowFactory;
 
 	public AudioSource Speaker;
 
@@ -483,9 +483,9 @@ public partial class BingoGame : MonoBehaviour
 		Application.runInBackground = true;
 		Screen.fullScreen = true;
 		this.LoadingOverlay.SetActive(true);
-		this.BallDrawer.e();
+		this.BallDrawer.Init();
 		this.cardObjects.Clear();
-		this.NumberBoard.bb();
+		this.NumberBoard.Clear();
 		this.ballObjects.Clear();
 		for (int i = 0; i < this.ballNumbers.Length; i++)
 		{
@@ -528,7 +528,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			if (card.rodada == this.RoundIdText.text)
 			{
-				GameObject gameObject = this.RowFactory.y(this.RowTemplate);
+				GameObject gameObject = this.RowFactory.Create(this.RowTemplate);
 				this.cardObjects.Add(gameObject);
 				gameObject.SetActive(true);
 				gameObject.GetComponent<BingoCard2>().rodada = card.rodada;
@@ -905,9 +905,9 @@ public partial class BingoGame : MonoBehaviour
 		this.ballObjects.Add(gameObject);
 		BallView component = gameObject.GetComponent<BallView>();
 		component.bk(number);
-		this.NumberBoard.ba(number);
+		this.NumberBoard.Mark(number);
 		this.MarkBall(number);
-		this.BallDrawer.ac(number - 1);
+		this.BallDrawer.ShowBall(number - 1);
 		gameObject.SetActive(true);
 		component.dx = false;
 	}
@@ -963,7 +963,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		this.ResetCardViews();
 		this.ballObjects.Clear();
-		this.BallDrawer.g();
+		this.BallDrawer.Clear();
 		this.currentBall = 0;
 		this.prizeStage = -1;
 		this.firstPrizeTaken = false;
@@ -978,7 +978,7 @@ public partial class BingoGame : MonoBehaviour
 		this.finalCallDone = false;
 		this.ShowGameButtons(true);
 		this.LampIndicator.SetSkinSprite(0);
-		this.NumberBoard.bb();
+		this.NumberBoard.Clear();
 		this.FinalPanel.SetActive(false);
 		this.RoundCounterText.text = LiteralText.bgj("LQ==");
 		this.blinking = false;
@@ -1582,7 +1582,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		this.ResetCardViews();
 		this.ballObjects.Clear();
-		this.BallDrawer.g();
+		this.BallDrawer.Clear();
 	}
 
 	private IEnumerator EnableButtonsLater()
@@ -1743,7 +1743,7 @@ public partial class BingoGame : MonoBehaviour
 				else
 				{
 					text = LiteralText.bgn("\u0010");
-					this.DialogPopup.w(LiteralText.bgn(""));
+					this.DialogPopup.Show(LiteralText.bgn(""));
 					this.StatusText.text = LiteralText.bgn("");
 					this.LoadingPanel.SetActive(false);
 					this.WaitingPanel.SetActive(false);
@@ -1764,13 +1764,13 @@ public partial class BingoGame : MonoBehaviour
 			if (text.Contains(LiteralText.bgn("")))
 			{
 				this.LoadingPanel.SetActive(false);
-				this.DialogPopup.w(LiteralText.bgn(""));
+				this.DialogPopup.Show(LiteralText.bgn(""));
 				this.isReplay = false;
 				this.contagemTempo();
 			}
 			else if (text.Contains(LiteralText.bgn("")))
 			{
-				this.DialogPopup.w(LiteralText.bgn(""));
+				this.DialogPopup.Show(LiteralText.bgn(""));
 				this.StatusText.text = LiteralText.bgn("");
 				this.LoadingPanel.SetActive(false);
 				this.WaitingPanel.SetActive(false);
@@ -1914,7 +1914,7 @@ public partial class BingoGame : MonoBehaviour
 				else
 				{
 					text = LiteralText.bfr("ĀL\a");
-					this.DialogPopup.w(LiteralText.bfr(""));
+					this.DialogPopup.Show(LiteralText.bfr(""));
 					this.StatusText.text = LiteralText.bfr("");
 					this.LoadingPanel.SetActive(false);
 					this.WaitingPanel.SetActive(false);
@@ -1935,13 +1935,13 @@ public partial class BingoGame : MonoBehaviour
 			if (text.Contains(LiteralText.bfr("")))
 			{
 				this.LoadingPanel.SetActive(false);
-				this.DialogPopup.w(LiteralText.bfr(""));
+				this.DialogPopup.Show(LiteralText.bfr(""));
 				this.isReplay = false;
 				this.contagemTempo();
 			}
 			else if (text.Contains(LiteralText.bfr("")))
 			{
-				this.DialogPopup.w(LiteralText.bfr(""));
+				this.DialogPopup.Show(LiteralText.bfr(""));
 				this.StatusText.text = LiteralText.bfr("");
 				this.LoadingPanel.SetActive(false);
 				this.WaitingPanel.SetActive(false);
@@ -2267,8 +2267,8 @@ public partial class BingoGame : MonoBehaviour
 			if (b == ex)
 			{
 				base.StartCoroutine(this.ConfirmRoundJoin(ey, ex));
-				this.MessagePopup.bs = 5;
-				this.MessagePopup.d(LocalizedText.GetLocalizedText06());
+				this.MessagePopup.AutoCloseSeconds = 5;
+				this.MessagePopup.Show(LocalizedText.GetLocalizedText06());
 			}
 			else
 			{
@@ -2289,8 +2289,8 @@ public partial class BingoGame : MonoBehaviour
 						LiteralText.bfs("Pw=="),
 						timeSpan.TotalSeconds
 					}));
-					this.MessagePopup.bs = 5;
-					this.MessagePopup.d(LocalizedText.GetLocalizedText07());
+					this.MessagePopup.AutoCloseSeconds = 5;
+					this.MessagePopup.Show(LocalizedText.GetLocalizedText07());
 					this.contagemTempo();
 					base.StartCoroutine(this.EnableButtonsLater());
 				}
@@ -2453,7 +2453,7 @@ public partial class BingoGame : MonoBehaviour
 				else
 				{
 					text = LiteralText.bft("\0");
-					this.DialogPopup.w(LiteralText.bft(""));
+					this.DialogPopup.Show(LiteralText.bft(""));
 					this.StatusText.text = LiteralText.bft("");
 					this.LoadingPanel.SetActive(false);
 					this.WaitingPanel.SetActive(false);
@@ -2474,13 +2474,13 @@ public partial class BingoGame : MonoBehaviour
 			if (text.Contains(LiteralText.bft("")))
 			{
 				this.LoadingPanel.SetActive(false);
-				this.DialogPopup.w(LiteralText.bft(""));
+				this.DialogPopup.Show(LiteralText.bft(""));
 				this.isReplay = false;
 				this.contagemTempo();
 			}
 			else if (text.Contains(LiteralText.bft("")))
 			{
-				this.DialogPopup.w(LiteralText.bft(""));
+				this.DialogPopup.Show(LiteralText.bft(""));
 				this.StatusText.text = LiteralText.bft("");
 				this.LoadingPanel.SetActive(false);
 				this.WaitingPanel.SetActive(false);
@@ -2709,7 +2709,7 @@ public partial class BingoGame : MonoBehaviour
 		this.RoundRunning = true;
 		this.updateWinnerList();
 		this.RemoveStaleCards();
-		this.BallDrawer.g();
+		this.BallDrawer.Clear();
 		base.Invoke(LiteralText.bgr(""), 10f);
 	}
 
@@ -2773,7 +2773,7 @@ public partial class BingoGame : MonoBehaviour
 					LiteralText.bgs("cQ==")[0]
 				});
 				int num = int.Parse(array3[0]);
-				GameObject gameObject = this.RowFactory.y(this.RowTemplate);
+				GameObject gameObject = this.RowFactory.Create(this.RowTemplate);
 				this.ExtraPanels[j] = gameObject;
 				gameObject.SetActive(true);
 				gameObject.GetComponent<BingoCard2>().bh.text = LiteralText.bgs("Jw==") + (j + 1) + LiteralText.bgs("Jw==") + num;
@@ -3232,12 +3232,12 @@ public partial class BingoGame : MonoBehaviour
 				print(LiteralText.bfz(""));
 				print(LiteralText.bfz("2HJybzo=") + notify.error);
 			}
-			this.MessagePopup.d(LocalizedText.GetLocalizedText10().Replace(LiteralText.bfz("uHFudA=="), this.PurchaseCardId.ToString()).Replace(LiteralText.bfz("uHJk"), this.RoomName));
+			this.MessagePopup.Show(LocalizedText.GetLocalizedText10().Replace(LiteralText.bfz("uHFudA=="), this.PurchaseCardId.ToString()).Replace(LiteralText.bfz("uHJk"), this.RoomName));
 		}
 		else
 		{
 			this.ClearScreen();
-			this.MessagePopup.d(LocalizedText.GetLocalizedText11().Replace(LiteralText.bfz(""), array[1]));
+			this.MessagePopup.Show(LocalizedText.GetLocalizedText11().Replace(LiteralText.bfz(""), array[1]));
 		}
 		yield break;
 	}
@@ -3352,11 +3352,11 @@ public partial class BingoGame : MonoBehaviour
 			this.NoteA = array[6];
 			this.NoteB = array[7];
 			this.NoteC = array[8];
-			this.MessagePopup.d(LocalizedText.GetLocalizedText10().Replace(LiteralText.bga("w3FudA=="), this.programmedCardId.ToString()).Replace(LiteralText.bga("w3Jk"), this.programmedRound));
+			this.MessagePopup.Show(LocalizedText.GetLocalizedText10().Replace(LiteralText.bga("w3FudA=="), this.programmedCardId.ToString()).Replace(LiteralText.bga("w3Jk"), this.programmedRound));
 		}
 		else
 		{
-			this.MessagePopup.d(LocalizedText.GetLocalizedText11().Replace(LiteralText.bga("w2NvZA=="), array[1]));
+			this.MessagePopup.Show(LocalizedText.GetLocalizedText11().Replace(LiteralText.bga("w2NvZA=="), array[1]));
 		}
 		yield break;
 	}
@@ -3407,7 +3407,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			print(LiteralText.bgb(""));
 			print(LiteralText.bgb("UHJybzo=") + ca.error);
-			this.MessagePopup.d(string.Concat(new string[]
+			this.MessagePopup.Show(string.Concat(new string[]
 			{
 				LocalizedText.GetLocalizedText08(),
 				LiteralText.bgb("NSg="),
@@ -3466,25 +3466,25 @@ public partial class BingoGame : MonoBehaviour
 			}
 			else if (text == LiteralText.bgb("W09TSQ=="))
 			{
-				this.MessagePopup.d(LocalizedText.GetLocalizedText114());
+				this.MessagePopup.Show(LocalizedText.GetLocalizedText114());
 				this.IsRejected = true;
 				Debug.Log(LiteralText.bgb("UHJybyBsb2dpbjogTk9TSQ=="));
 			}
 			else if (text == LiteralText.bgb("W09TSA=="))
 			{
-				this.MessagePopup.d(LocalizedText.GetLocalizedText115());
+				this.MessagePopup.Show(LocalizedText.GetLocalizedText115());
 				this.IsRejected = true;
 				Debug.Log(LiteralText.bgb("UHJybyBsb2dpbjogTk9TSA=="));
 			}
 			else if (text == LiteralText.bgb(""))
 			{
-				this.MessagePopup.d(LocalizedText.GetLocalizedText13());
+				this.MessagePopup.Show(LocalizedText.GetLocalizedText13());
 				this.IsRejected = true;
 				Debug.Log(LiteralText.bgb(""));
 			}
 			else
 			{
-				this.MessagePopup.d(LocalizedText.GetLocalizedText116());
+				this.MessagePopup.Show(LocalizedText.GetLocalizedText116());
 				this.IsRejected = true;
 			}
 			this.contagemTempo();
@@ -3581,7 +3581,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (this.CountdownDisplay)
 		{
-			this.CountdownDisplay.x(timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+			this.CountdownDisplay.ShowTime(timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
 		}
 		if (!this.AutoMarkPanel.gameObject.activeSelf && !this.RoundRunning && !this.IsMenuOpen())
 		{

@@ -150,7 +150,7 @@ public class LoginPanel : MonoBehaviour {
 				
 			print(LiteralText.bil("")+requestUrl);
 			print(LiteralText.bil("JXJybzo=")+response.error);
-			this.Session.MessagePopup.d(LocalizedText.GetLocalizedText09()+LiteralText.bil("SA==")+response.error+LiteralText.bil("SQ=="));
+			this.Session.MessagePopup.Show(LocalizedText.GetLocalizedText09()+LiteralText.bil("SA==")+response.error+LiteralText.bil("SQ=="));
 			
 		}else{
 			

@@ -112,7 +112,7 @@ public class RoundTests : SceneTest
 	public void CardRowsShowAndMarkTheirNumbers()
 	{
 		BingoGame game = Get<BingoGame>();
-		GameObject row = game.RowFactory.y(game.RowTemplate);
+		GameObject row = game.RowFactory.Create(game.RowTemplate);
 		BingoCard2 card = row.GetComponent<BingoCard2>();
 
 		Assert.NotSame(game.RowTemplate, row);

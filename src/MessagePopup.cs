@@ -1,20 +1,20 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class e : MonoBehaviour
+public class MessagePopup : MonoBehaviour
 {
 	public Text MessageText;
 
-	public int bs;
+	public int AutoCloseSeconds;
 
-	public void d(string message)
+	public void Show(string message)
 	{
 		this.MessageText.text = message;
 		base.gameObject.SetActive(true);
-		if (this.bs > 0)
+		if (this.AutoCloseSeconds > 0)
 		{
 			base.CancelInvoke(nameof(Close));
-			base.Invoke(nameof(Close), this.bs);
+			base.Invoke(nameof(Close), this.AutoCloseSeconds);
 		}
 	}
 

@@ -1,13 +1,13 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class m : MonoBehaviour
+public class NumberBoard : MonoBehaviour
 {
 	public Text[] Numbers;
 
 	public Color MarkColor = Color.red;
 
-	public void bb()
+	public void Clear()
 	{
 		foreach (Text number in this.Numbers)
 		{
@@ -15,7 +15,7 @@ public class m : MonoBehaviour
 		}
 	}
 
-	public void ba(int number)
+	public void Mark(int number)
 	{
 		this.Numbers[number - 1].color = this.MarkColor;
 	}

@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public class k : MonoBehaviour
+public class RowFactory : MonoBehaviour
 {
-	public GameObject y(GameObject template)
+	public GameObject Create(GameObject template)
 	{
 		return Object.Instantiate<GameObject>(template, template.transform.parent);
 	}

@@ -1,15 +1,15 @@
 using UnityEngine;
 
-public class f : MonoBehaviour
+public class DrawnBallsPanel : MonoBehaviour
 {
 	public GameObject[] Balls;
 
-	public void e()
+	public void Init()
 	{
-		this.g();
+		this.Clear();
 	}
 
-	public void g()
+	public void Clear()
 	{
 		foreach (GameObject ball in this.Balls)
 		{
@@ -17,7 +17,7 @@ public class f : MonoBehaviour
 		}
 	}
 
-	public void ac(int index)
+	public void ShowBall(int index)
 	{
 		this.Balls[index].SetActive(true);
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class j : MonoBehaviour
+public class IdleCountdown : MonoBehaviour
 {
 	public Text TimeText;
 
@@ -15,7 +15,7 @@ public class j : MonoBehaviour
 		base.gameObject.SetActive(false);
 	}
 
-	public void x(int hours, int minutes, int seconds)
+	public void ShowTime(int hours, int minutes, int seconds)
 	{
 		this.TimeText.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
 	}

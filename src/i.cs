@@ -1,7 +1,0 @@
-public class i : e
-{
-	public void w(string message)
-	{
-		base.d(message);
-	}
-}

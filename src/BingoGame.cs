@@ -196,9 +196,9 @@ public partial class BingoGame : MonoBehaviour
 
 	private List<BingoCard> extraCards = new List<BingoCard>();
 
-	public List<t> PrizeRows = new List<t>();
+	public List<RoundOffer> PrizeRows = new List<RoundOffer>();
 
-	public List<t> DeferredRows = new List<t>();
+	public List<RoundOffer> DeferredRows = new List<RoundOffer>();
 
 	private int prizeStage = -1;
 
@@ -370,7 +370,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private string cardsUrl;
 
-	public u fantasia = new u();
+	public FantasyPrizes fantasia = new FantasyPrizes();
 
 	private string roundDateText = string.Empty;
 
@@ -748,9 +748,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			num = this.firstPrizeValue / (float)count;
 			this.Announcer.PlayTapClip();
-			if (this.fantasia.et())
+			if (this.fantasia.IsOn)
 			{
-				text = this.fantasia.eu();
+				text = this.fantasia.FirstPrize;
 			}
 			else
 			{
@@ -761,9 +761,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			num = this.secondPrizeValue / (float)count;
 			this.Announcer.PlaySwipeClip();
-			if (this.fantasia.et())
+			if (this.fantasia.IsOn)
 			{
-				text = this.fantasia.ew();
+				text = this.fantasia.SecondPrize;
 			}
 			else
 			{
@@ -774,9 +774,9 @@ public partial class BingoGame : MonoBehaviour
 		{
 			num = this.thirdPrizeValue / (float)count;
 			this.Announcer.PlayFeedbackClip();
-			if (this.fantasia.et())
+			if (this.fantasia.IsOn)
 			{
-				text = this.fantasia.ey();
+				text = this.fantasia.ThirdPrize;
 			}
 			else
 			{
@@ -787,16 +787,16 @@ public partial class BingoGame : MonoBehaviour
 		{
 			num = (this.thirdPrizeValue + this.accumulatedValue) / (float)count;
 			this.Announcer.PlayBonusClip();
-			if (this.fantasia.et())
+			if (this.fantasia.IsOn)
 			{
-				text = this.fantasia.ey();
+				text = this.fantasia.ThirdPrize;
 			}
 			else
 			{
 				text = num.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
 			}
 		}
-		if (this.fantasia.et())
+		if (this.fantasia.IsOn)
 		{
 			if (count > 1)
 			{
@@ -1119,10 +1119,10 @@ public partial class BingoGame : MonoBehaviour
 					{
 						'%'
 					});
-					this.fantasia.set_isOn(array2[3] == LiteralText.bfp("0g=="));
-					this.fantasia.ev(array2[0]);
-					this.fantasia.ex(array2[1]);
-					this.fantasia.ez(array2[2]);
+					this.fantasia.IsOn = array2[3] == LiteralText.bfp("0g==");
+					this.fantasia.FirstPrize = array2[0];
+					this.fantasia.SecondPrize = array2[1];
+					this.fantasia.ThirdPrize = array2[2];
 				}
 				this.loginStep = 0;
 				this.ShowGameButtons(true);
@@ -1245,11 +1245,11 @@ public partial class BingoGame : MonoBehaviour
 				this.RoundIdText.text = this.RoomName;
 				this.TotalText.text = this.TotalPrizeText;
 				this.StakeText.text = this.FormatMoney(float.Parse(this.CardPrice));
-				if (this.fantasia.et())
+				if (this.fantasia.IsOn)
 				{
-					this.PrizeLabels[0].text = this.fantasia.eu();
-					this.PrizeLabels[1].text = this.fantasia.ew();
-					this.PrizeLabels[2].text = this.fantasia.ey();
+					this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+					this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+					this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 				}
 				else
 				{
@@ -1362,10 +1362,10 @@ public partial class BingoGame : MonoBehaviour
 					{
 						'%'
 					});
-					this.fantasia.set_isOn(array4[3] == LiteralText.bfp("0g=="));
-					this.fantasia.ev(array4[0]);
-					this.fantasia.ex(array4[1]);
-					this.fantasia.ez(array4[2]);
+					this.fantasia.IsOn = array4[3] == LiteralText.bfp("0g==");
+					this.fantasia.FirstPrize = array4[0];
+					this.fantasia.SecondPrize = array4[1];
+					this.fantasia.ThirdPrize = array4[2];
 				}
 				this.RoundStamp = array[1];
 				if (array[11] != null && array[12] != null && array[1] != null)
@@ -1459,11 +1459,11 @@ public partial class BingoGame : MonoBehaviour
 				{
 					LiteralText.bfp("xw==")[0]
 				});
-				if (this.fantasia.et())
+				if (this.fantasia.IsOn)
 				{
-					this.PrizeLabels[0].text = this.fantasia.eu();
-					this.PrizeLabels[1].text = this.fantasia.ew();
-					this.PrizeLabels[2].text = this.fantasia.ey();
+					this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+					this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+					this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 				}
 				else
 				{
@@ -1535,11 +1535,11 @@ public partial class BingoGame : MonoBehaviour
 					this.firstPrizeValue = float.Parse(array[14]);
 					this.ConsolationText = this.FormatMoney(this.firstPrizeValue);
 					this.StakeText.text = this.FormatMoney(float.Parse(this.CardPrice));
-					if (this.fantasia.et())
+					if (this.fantasia.IsOn)
 					{
-						this.PrizeLabels[0].text = this.fantasia.eu();
-						this.PrizeLabels[1].text = this.fantasia.ew();
-						this.PrizeLabels[2].text = this.fantasia.ey();
+						this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+						this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+						this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 					}
 					else
 					{
@@ -1703,16 +1703,16 @@ public partial class BingoGame : MonoBehaviour
 						{
 							'%'
 						});
-						this.fantasia.set_isOn(array6[3] == LiteralText.bgn("Ow=="));
-						this.fantasia.ev(array6[0]);
-						this.fantasia.ex(array6[1]);
-						this.fantasia.ez(array6[2]);
+						this.fantasia.IsOn = array6[3] == LiteralText.bgn("Ow==");
+						this.fantasia.FirstPrize = array6[0];
+						this.fantasia.SecondPrize = array6[1];
+						this.fantasia.ThirdPrize = array6[2];
 					}
-					if (this.fantasia.et())
+					if (this.fantasia.IsOn)
 					{
-						this.PrizeLabels[0].text = this.fantasia.eu();
-						this.PrizeLabels[1].text = this.fantasia.ew();
-						this.PrizeLabels[2].text = this.fantasia.ey();
+						this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+						this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+						this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 					}
 					else
 					{
@@ -1874,16 +1874,16 @@ public partial class BingoGame : MonoBehaviour
 						{
 							'%'
 						});
-						this.fantasia.set_isOn(array4[3] == LiteralText.bfr("Ow=="));
-						this.fantasia.ev(array4[0]);
-						this.fantasia.ex(array4[1]);
-						this.fantasia.ez(array4[2]);
+						this.fantasia.IsOn = array4[3] == LiteralText.bfr("Ow==");
+						this.fantasia.FirstPrize = array4[0];
+						this.fantasia.SecondPrize = array4[1];
+						this.fantasia.ThirdPrize = array4[2];
 					}
-					if (this.fantasia.et())
+					if (this.fantasia.IsOn)
 					{
-						this.PrizeLabels[0].text = this.fantasia.eu();
-						this.PrizeLabels[1].text = this.fantasia.ew();
-						this.PrizeLabels[2].text = this.fantasia.ey();
+						this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+						this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+						this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 					}
 					else
 					{
@@ -1984,18 +1984,18 @@ public partial class BingoGame : MonoBehaviour
 			{
 				num5 = float.Parse(values[7]);
 			}
-			t row = new t();
+			RoundOffer row = new RoundOffer();
 			row.rodada = rodada;
-			row.ei(this.FormatMoney(num));
-			row.ek(this.FormatMoney(num4));
-			row.em(this.FormatMoney(num2));
-			row.eo(this.FormatMoney(num3));
-			row.eq(values[0]);
-			row.eg(this.FormatMoney(num5));
-			row.es(string.Empty);
+			row.PrizeValue = this.FormatMoney(num);
+			row.FirstValue = this.FormatMoney(num4);
+			row.SecondValue = this.FormatMoney(num2);
+			row.ThirdValue = this.FormatMoney(num3);
+			row.RoundTitle = values[0];
+			row.OfferValue = this.FormatMoney(num5);
+			row.Note = string.Empty;
 			if (values.Length >= 10 && int.Parse(values[8]) > 0)
 			{
-				row.es(LocalizedText.FormatTemplate(values[8], values[9]));
+				row.Note = LocalizedText.FormatTemplate(values[8], values[9]);
 			}
 			this.PrizeRows.Add(row);
 			if (num5 != num)
@@ -2396,16 +2396,16 @@ public partial class BingoGame : MonoBehaviour
 						{
 							'%'
 						});
-						this.fantasia.set_isOn(array4[3] == LiteralText.bft("sQ=="));
-						this.fantasia.ev(array4[0]);
-						this.fantasia.ex(array4[1]);
-						this.fantasia.ez(array4[2]);
+						this.fantasia.IsOn = array4[3] == LiteralText.bft("sQ==");
+						this.fantasia.FirstPrize = array4[0];
+						this.fantasia.SecondPrize = array4[1];
+						this.fantasia.ThirdPrize = array4[2];
 					}
-					if (this.fantasia.et())
+					if (this.fantasia.IsOn)
 					{
-						this.PrizeLabels[0].text = this.fantasia.eu();
-						this.PrizeLabels[1].text = this.fantasia.ew();
-						this.PrizeLabels[2].text = this.fantasia.ey();
+						this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+						this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+						this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 					}
 					else
 					{
@@ -3056,11 +3056,11 @@ public partial class BingoGame : MonoBehaviour
 
 	private void UpdatePrizes()
 	{
-		if (this.fantasia.et())
+		if (this.fantasia.IsOn)
 		{
-			this.PrizeLabels[0].text = this.fantasia.eu();
-			this.PrizeLabels[1].text = this.fantasia.ew();
-			this.PrizeLabels[2].text = this.fantasia.ey();
+			this.PrizeLabels[0].text = this.fantasia.FirstPrize;
+			this.PrizeLabels[1].text = this.fantasia.SecondPrize;
+			this.PrizeLabels[2].text = this.fantasia.ThirdPrize;
 		}
 		else
 		{

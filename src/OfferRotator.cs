@@ -12,13 +12,13 @@ public class OfferRotator : MonoBehaviour
 		this.RoundText.enabled = true;
 		this.Header.color = this.Colors[this.colorIndex];
 		this.RoundText.color = this.Colors[this.colorIndex];
-		this.Header.text = LocalizedText.GetLocalizedText14() + this.offers[this.offerIndex].ep();
-		this.Subtitle.text = this.offers[this.offerIndex].eh();
-		this.Detail.text = this.offers[this.offerIndex].ef();
+		this.Header.text = LocalizedText.GetLocalizedText14() + this.offers[this.offerIndex].RoundTitle;
+		this.Subtitle.text = this.offers[this.offerIndex].PrizeValue;
+		this.Detail.text = this.offers[this.offerIndex].OfferValue;
 		this.RoundText.text = LocalizedText.GetLocalizedText82() + LiteralText.brn("5g==") + this.offers[this.offerIndex].rodada;
-		this.Values[0].text = this.offers[this.offerIndex].ej();
-		this.Values[1].text = this.offers[this.offerIndex].el();
-		this.Values[2].text = this.offers[this.offerIndex].en();
+		this.Values[0].text = this.offers[this.offerIndex].FirstValue;
+		this.Values[1].text = this.offers[this.offerIndex].SecondValue;
+		this.Values[2].text = this.offers[this.offerIndex].ThirdValue;
 		this.OfferPanel.SetActive(true);
 		this.Faces[0].transform.eulerAngles = new Vector3(0f, 0f, 0f);
 		this.Faces[1].transform.eulerAngles = new Vector3(0f, 0f, 0f);
@@ -61,7 +61,7 @@ public class OfferRotator : MonoBehaviour
 		this.RoundText.enabled = true;
 	}
 
-	public void LoadOffers(List<t> offerList)
+	public void LoadOffers(List<RoundOffer> offerList)
 	{
 		this.offers = offerList;
 		this.showOferta();
@@ -109,7 +109,7 @@ public class OfferRotator : MonoBehaviour
 
 	private int colorIndex;
 
-	private List<t> offers;
+	private List<RoundOffer> offers;
 
 	public Color[] Colors;
 }

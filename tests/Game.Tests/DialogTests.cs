@@ -80,8 +80,8 @@ public class DialogTests : SceneTest
 		Assert.Equal(string.Empty, game.CurrentScreen);
 		Assert.Equal(new[] { "10", "20", "30" }, game.PrizeLabels.Select(p => p.text));
 
-		game.fantasia.set_isOn(true);
-		game.fantasia.ex("car");
+		game.fantasia.IsOn = true;
+		game.fantasia.SecondPrize = "car";
 		game.compraCartela();
 		form.Cancel();
 		Assert.False(form.gameObject.activeSelf);

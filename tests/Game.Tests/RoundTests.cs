@@ -149,14 +149,14 @@ public class RoundTests : SceneTest
 	public void IdlePanelRotatesTheOffers()
 	{
 		BingoGame game = Get<BingoGame>();
-		t offer = new t();
+		RoundOffer offer = new RoundOffer();
 		offer.rodada = "R5";
-		offer.eq("42");
-		offer.ei("10.00");
-		offer.eg("12.00");
-		offer.ek("1");
-		offer.em("2");
-		offer.eo("3");
+		offer.RoundTitle = "42";
+		offer.PrizeValue = "10.00";
+		offer.OfferValue = "12.00";
+		offer.FirstValue = "1";
+		offer.SecondValue = "2";
+		offer.ThirdValue = "3";
 		game.PrizeRows.Add(offer);
 		AutoMarker idle = game.AutoMarkPanel.GetComponent<AutoMarker>();
 		OfferRotator offers = idle.Offers;

@@ -6,7 +6,7 @@ public class AutoMarker : MonoBehaviour
 
 	public OfferRotator Offers;
 
-	public void rd(bool show)
+	public void Show(bool show)
 	{
 		if (!show)
 		{

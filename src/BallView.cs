@@ -7,14 +7,14 @@ public class BallView : MonoBehaviour
 
 	public float SlotWidth = 60f;
 
-	public bool dx = true;
+	public bool IsNew = true;
 
-	public void bk(int number)
+	public void SetNumber(int number)
 	{
 		this.NumberText.text = number.ToString();
 	}
 
-	public void bm()
+	public void MoveBack()
 	{
 		RectTransform rect = (RectTransform)base.transform;
 		rect.anchoredPosition = rect.anchoredPosition - new Vector2(this.SlotWidth, 0f);

@@ -5,15 +5,15 @@ public class BingoCard2 : MonoBehaviour
 {
 	public string rodada;
 
-	public int ny;
+	public int CardNumber;
 
-	public Text bh;
+	public Text HeaderText;
 
-	public bool oc = true;
+	public bool FirstPrizeOpen = true;
 
-	public bool od = true;
+	public bool SecondPrizeOpen = true;
 
-	public bool oe = true;
+	public bool ThirdPrizeOpen = true;
 
 	public Text[] Cells;
 
@@ -21,13 +21,13 @@ public class BingoCard2 : MonoBehaviour
 
 	private int[] numbers = new int[15];
 
-	public void gf(int index, int number)
+	public void SetNumber(int index, int number)
 	{
 		this.numbers[index] = number;
 		this.Cells[index].text = number.ToString();
 	}
 
-	public void gi(int number)
+	public void Mark(int number)
 	{
 		for (int i = 0; i < this.numbers.Length; i++)
 		{

@@ -518,7 +518,7 @@ public partial class BingoGame : MonoBehaviour
 			UnityEngine.Object.Destroy(this.cardObjects[i]);
 		}
 		this.cardObjects.Clear();
-		this.CardSlots[0].fd(true);
+		this.CardSlots[0].Show(true);
 	}
 
 	private void ShowCards()
@@ -532,11 +532,11 @@ public partial class BingoGame : MonoBehaviour
 				this.cardObjects.Add(gameObject);
 				gameObject.SetActive(true);
 				gameObject.GetComponent<BingoCard2>().rodada = card.rodada;
-				gameObject.GetComponent<BingoCard2>().ny = card.Points;
-				gameObject.GetComponent<BingoCard2>().bh.text = LiteralText.bgf("fg==") + card.PendingDraws.ToString() + LiteralText.bgf("") + card.Points.ToString() + LiteralText.bgf("") + card.rodada;
+				gameObject.GetComponent<BingoCard2>().CardNumber = card.Points;
+				gameObject.GetComponent<BingoCard2>().HeaderText.text = LiteralText.bgf("fg==") + card.PendingDraws.ToString() + LiteralText.bgf("") + card.Points.ToString() + LiteralText.bgf("") + card.rodada;
 				for (int i = 0; i < 15; i++)
 				{
-					gameObject.GetComponent<BingoCard2>().gf(i, card.Numbers[i]);
+					gameObject.GetComponent<BingoCard2>().SetNumber(i, card.Numbers[i]);
 				}
 				num++;
 				if (num > this.maxCardViews)
@@ -596,7 +596,7 @@ public partial class BingoGame : MonoBehaviour
 		this.markedNumbers.Add(number);
 		for (int i = 0; i < this.cardObjects.Count; i++)
 		{
-			this.cardObjects[i].GetComponent<BingoCard2>().gi(number);
+			this.cardObjects[i].GetComponent<BingoCard2>().Mark(number);
 		}
 		foreach (BingoCard card in this.myCards)
 		{
@@ -614,20 +614,20 @@ public partial class BingoGame : MonoBehaviour
 		{
 			BingoCard2 component = this.cardObjects[j].GetComponent<BingoCard2>();
 			component.Reset();
-			component.ny = this.myCards[j].Points;
-			component.bh.text = LiteralText.bgh("Bw==") + this.myCards[j].PendingDraws.ToString() + LiteralText.bgh("") + component.ny.ToString() + LiteralText.bgh("") + component.rodada;
-			component.oc = (!this.firstPrizeTaken);
-			component.od = (!this.secondPrizeTaken);
-			component.oe = (!this.thirdPrizeTaken);
+			component.CardNumber = this.myCards[j].Points;
+			component.HeaderText.text = LiteralText.bgh("Bw==") + this.myCards[j].PendingDraws.ToString() + LiteralText.bgh("") + component.CardNumber.ToString() + LiteralText.bgh("") + component.rodada;
+			component.FirstPrizeOpen = (!this.firstPrizeTaken);
+			component.SecondPrizeOpen = (!this.secondPrizeTaken);
+			component.ThirdPrizeOpen = (!this.thirdPrizeTaken);
 			for (int k = 0; k < 15; k++)
 			{
-				component.gf(k, this.myCards[j].Numbers[k]);
+				component.SetNumber(k, this.myCards[j].Numbers[k]);
 			}
 			if (this.markedNumbers.Count > 0)
 			{
 				for (int l = 0; l < this.markedNumbers.Count; l++)
 				{
-					component.gi(this.markedNumbers[l]);
+					component.Mark(this.markedNumbers[l]);
 				}
 			}
 		}
@@ -889,7 +889,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		for (int i = 0; i < this.ballObjects.Count; i++)
 		{
-			this.ballObjects[this.ballObjects.Count - 1 - i].GetComponent<BallView>().bm();
+			this.ballObjects[this.ballObjects.Count - 1 - i].GetComponent<BallView>().MoveBack();
 		}
 	}
 
@@ -904,12 +904,12 @@ public partial class BingoGame : MonoBehaviour
 		gameObject.transform.localScale = this.BallTemplate.transform.localScale;
 		this.ballObjects.Add(gameObject);
 		BallView component = gameObject.GetComponent<BallView>();
-		component.bk(number);
+		component.SetNumber(number);
 		this.NumberBoard.Mark(number);
 		this.MarkBall(number);
 		this.BallDrawer.ShowBall(number - 1);
 		gameObject.SetActive(true);
-		component.dx = false;
+		component.IsNew = false;
 	}
 
 	private void ShowGameButtons(bool visible)
@@ -944,7 +944,7 @@ public partial class BingoGame : MonoBehaviour
 		this.cardsLoaded = false;
 		this.markedNumbers.Clear();
 		this.LampIndicator.SetPortraitSprite(0);
-		this.StageIndicator.fc(0);
+		this.StageIndicator.ShowStage(0);
 		foreach (BingoCard obj in this.myCards)
 		{
 			UnityEngine.Object.Destroy(obj);
@@ -1019,7 +1019,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				this.CountdownDisplay.deInit();
 			}
-			this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+			this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 			this.idleSeconds = 0;
 		}
 		if (Input.GetKeyDown(KeyCode.Escape))
@@ -1340,7 +1340,7 @@ public partial class BingoGame : MonoBehaviour
 						{
 							this.CountdownDisplay.deInit();
 						}
-						this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+						this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 						this.ResultPanel.gameObject.SetActive(false);
 						this.StartRound();
 						this.LoginNotice.SetActive(false);
@@ -1503,7 +1503,7 @@ public partial class BingoGame : MonoBehaviour
 					}
 					if (!this.AutoMarkPanel.activeSelf)
 					{
-						this.AutoMarkPanel.GetComponent<AutoMarker>().rd(true);
+						this.AutoMarkPanel.GetComponent<AutoMarker>().Show(true);
 					}
 				}
 				if (array.Count<string>() > 5)
@@ -1729,7 +1729,7 @@ public partial class BingoGame : MonoBehaviour
 					{
 						LiteralText.bgn("Jg==")[0]
 					});
-					this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+					this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 					if (this.CountdownDisplay)
 					{
 						this.CountdownDisplay.deInit();
@@ -1900,7 +1900,7 @@ public partial class BingoGame : MonoBehaviour
 					{
 						LiteralText.bfr("Jg==")[0]
 					});
-					this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+					this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 					if (this.CountdownDisplay)
 					{
 						this.CountdownDisplay.deInit();
@@ -2275,9 +2275,9 @@ public partial class BingoGame : MonoBehaviour
 				TimeSpan timeSpan = ez - this.clockTime;
 				if (timeSpan.TotalSeconds < 0.0)
 				{
-					this.Network.ri(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
-					this.Network.rh(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
-					this.Network.rj(LocalizedText.GetLocalizedText59().Replace(LiteralText.bfs("OnI="), ex), ex, ey);
+					this.Network.RemoveListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
+					this.Network.AddListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
+					this.Network.Ask(LocalizedText.GetLocalizedText59().Replace(LiteralText.bfs("OnI="), ex), ex, ey);
 				}
 				else
 				{
@@ -2421,7 +2421,7 @@ public partial class BingoGame : MonoBehaviour
 					{
 						LiteralText.bft("rA==")[0]
 					});
-					this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+					this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 					if (this.CountdownDisplay)
 					{
 						this.CountdownDisplay.deInit();
@@ -2646,7 +2646,7 @@ public partial class BingoGame : MonoBehaviour
 			this.reset();
 			return;
 		}
-		this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+		this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 		if (this.CountdownDisplay)
 		{
 			this.CountdownDisplay.deInit();
@@ -2665,7 +2665,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		this.PrizeBlinker.piscaPremio(0);
 		this.LampIndicator.SetPortraitSprite(1);
-		this.StageIndicator.fc(1);
+		this.StageIndicator.ShowStage(1);
 		this.StatusText.text = LiteralText.bgr("");
 		this.winnerEntry = new WinnerEntry();
 		if (this.isReplay)
@@ -2776,14 +2776,14 @@ public partial class BingoGame : MonoBehaviour
 				GameObject gameObject = this.RowFactory.Create(this.RowTemplate);
 				this.ExtraPanels[j] = gameObject;
 				gameObject.SetActive(true);
-				gameObject.GetComponent<BingoCard2>().bh.text = LiteralText.bgs("Jw==") + (j + 1) + LiteralText.bgs("Jw==") + num;
+				gameObject.GetComponent<BingoCard2>().HeaderText.text = LiteralText.bgs("Jw==") + (j + 1) + LiteralText.bgs("Jw==") + num;
 				for (int k = 0; k < 15; k++)
 				{
-					gameObject.GetComponent<BingoCard2>().gf(k, int.Parse(array3[k + 1]));
+					gameObject.GetComponent<BingoCard2>().SetNumber(k, int.Parse(array3[k + 1]));
 				}
 				for (int l = 0; l < this.drawnNumbers.Count; l++)
 				{
-					gameObject.GetComponent<BingoCard2>().gi(this.drawnNumbers[l]);
+					gameObject.GetComponent<BingoCard2>().Mark(this.drawnNumbers[l]);
 				}
 			}
 		}
@@ -2915,7 +2915,7 @@ public partial class BingoGame : MonoBehaviour
 			stage = 3;
 		}
 		this.LampIndicator.SetPortraitSprite(stage);
-		this.StageIndicator.fc(stage);
+		this.StageIndicator.ShowStage(stage);
 	}
 
 	public void ScheduleDrawTimer()
@@ -2975,7 +2975,7 @@ public partial class BingoGame : MonoBehaviour
 				this.prizeStage = 0;
 				Debug.Log(LiteralText.bgw(""));
 				this.PrizeLabels[0].color = Color.red;
-				this.PrizeBlinker.je(0);
+				this.PrizeBlinker.MarkWon(0);
 				this.PrizeBlinker.piscaPremio(1);
 				return;
 			}
@@ -2990,7 +2990,7 @@ public partial class BingoGame : MonoBehaviour
 				base.CancelInvoke(LiteralText.bgw("WG9ydFRpbWVy"));
 				this.TurnStage = 2;
 				this.PrizeLabels[1].color = Color.red;
-				this.PrizeBlinker.je(1);
+				this.PrizeBlinker.MarkWon(1);
 				this.PrizeBlinker.piscaPremio(2);
 				this.secondPrizeTaken = true;
 				this.prizeStage = 1;
@@ -3019,7 +3019,7 @@ public partial class BingoGame : MonoBehaviour
 				base.StartCoroutine(LiteralText.bgw(""));
 			}
 			this.PrizeLabels[2].color = Color.red;
-			this.PrizeBlinker.je(2);
+			this.PrizeBlinker.MarkWon(2);
 			this.thirdPrizeTaken = true;
 			this.prizeStage = 2;
 			Debug.Log(LiteralText.bgw("SWluZ28="));
@@ -3246,7 +3246,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		float amount = choice.Amount;
 		Debug.Log(LiteralText.bhl("") + choice.ExtraText.text + LiteralText.bhl("") + choice.ValueText.text + LiteralText.bhl("GWZsb2F0IA==") + amount);
-		this.CardPurchaseDialog.gn(this.PotValue, choice.Amount, choice.ExtraText.text, choice.NameText.text, choice.Stat1Text.text, choice.Stat2Text.text, choice.Stat3Text.text, true);
+		this.CardPurchaseDialog.Open(this.PotValue, choice.Amount, choice.ExtraText.text, choice.NameText.text, choice.Stat1Text.text, choice.Stat2Text.text, choice.Stat3Text.text, true);
 		this.PurchaseDialogPanel.gameObject.SetActive(false);
 	}
 
@@ -3257,7 +3257,7 @@ public partial class BingoGame : MonoBehaviour
 			return;
 		}
 		this.CurrentScreen = LiteralText.bhm("");
-		this.CardPurchaseDialog.gn(this.PotValue, float.Parse(this.CardPrice), this.RoomName, this.RoundStamp, this.PrizeLabels[0].text, this.PrizeLabels[1].text, this.PrizeLabels[2].text, false);
+		this.CardPurchaseDialog.Open(this.PotValue, float.Parse(this.CardPrice), this.RoomName, this.RoundStamp, this.PrizeLabels[0].text, this.PrizeLabels[1].text, this.PrizeLabels[2].text, false);
 	}
 
 	public void PurchaseCard(int cardId, float price)
@@ -3390,7 +3390,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			this.CountdownDisplay.deInit();
 		}
-		this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+		this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 		base.CancelInvoke(LiteralText.bhr(""));
 		this.reset();
 	}
@@ -3545,7 +3545,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				this.LampIndicator.SetSkinSprite(1);
 				this.LampIndicator.SetPortraitSprite(1);
-				this.StageIndicator.fc(1);
+				this.StageIndicator.ShowStage(1);
 				this.finalCallDone = true;
 				this.Announcer.PlayIntro();
 			}
@@ -3564,7 +3564,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				this.CountdownDisplay.deInit();
 			}
-			this.AutoMarkPanel.GetComponent<AutoMarker>().rd(false);
+			this.AutoMarkPanel.GetComponent<AutoMarker>().Show(false);
 		}
 		if (timeSpan.TotalSeconds > 0.0)
 		{
@@ -3588,7 +3588,7 @@ public partial class BingoGame : MonoBehaviour
 			this.idleSeconds++;
 			if (timeSpan.TotalMinutes > 0.0 && !this.ResultPanel.gameObject.activeSelf && !this.RoundRunning && !this.isReplay && this.idleSeconds > 59)
 			{
-				this.AutoMarkPanel.GetComponent<AutoMarker>().rd(true);
+				this.AutoMarkPanel.GetComponent<AutoMarker>().Show(true);
 				if (this.CountdownDisplay)
 				{
 					this.CountdownDisplay.Init();
@@ -3659,7 +3659,7 @@ public partial class BingoGame : MonoBehaviour
 					}
 					Debug.Log(LiteralText.bht(""));
 					this.LampIndicator.SetPortraitSprite(1);
-					this.StageIndicator.fc(1);
+					this.StageIndicator.ShowStage(1);
 					this.LampIndicator.SetSkinSprite(1);
 				}
 			}

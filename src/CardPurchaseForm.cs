@@ -21,7 +21,7 @@ public class CardPurchaseForm : MonoBehaviour
 
 	private bool programmed;
 
-	public void gn(float balance, float price, string round, string stamp, string prize1, string prize2, string prize3, bool programmed)
+	public void Open(float balance, float price, string round, string stamp, string prize1, string prize2, string prize3, bool programmed)
 	{
 		this.price = price;
 		this.programmed = programmed;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CardSlot : MonoBehaviour
 {
-	public void fd(bool value)
+	public void Show(bool value)
 	{
 		base.gameObject.SetActive(value);
 	}

@@ -13,17 +13,17 @@ public class NetworkClient : MonoBehaviour
 
 	private string target;
 
-	public void rh(NetworkCallback callback)
+	public void AddListener(NetworkCallback callback)
 	{
 		this.listeners += callback;
 	}
 
-	public void ri(NetworkCallback callback)
+	public void RemoveListener(NetworkCallback callback)
 	{
 		this.listeners -= callback;
 	}
 
-	public void rj(string message, string round, string target)
+	public void Ask(string message, string round, string target)
 	{
 		this.round = round;
 		this.target = target;

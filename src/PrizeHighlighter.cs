@@ -14,7 +14,7 @@ public class PrizeHighlighter : MonoBehaviour
 		base.InvokeRepeating(nameof(Blink), 0.3f, 0.3f);
 	}
 
-	public void je(int prize)
+	public void MarkWon(int prize)
 	{
 		if (this.blinking == prize)
 		{

@@ -4,7 +4,7 @@ public class StageBar : MonoBehaviour
 {
 	public GameObject[] Stages;
 
-	public void fc(int stage)
+	public void ShowStage(int stage)
 	{
 		for (int i = 0; i < this.Stages.Length; i++)
 		{

@@ -171,17 +171,17 @@ public class DialogTests : SceneTest
 		NetworkClient question = Get<BingoGame>().Network;
 		string heard = null;
 		NetworkClient.NetworkCallback listener = (accepted, round, target) => heard = accepted + round + target;
-		question.rh(listener);
+		question.AddListener(listener);
 
-		question.rj("Join?", "R1", "R2");
+		question.Ask("Join?", "R1", "R2");
 		Assert.True(question.gameObject.activeSelf);
 		Assert.Equal("Join?", question.QuestionText.text);
 		question.Refuse();
 		Assert.Equal("FalseR1R2", heard);
 		Assert.False(question.gameObject.activeSelf);
 
-		question.ri(listener);
-		question.rj("Again?", "R3", "R4");
+		question.RemoveListener(listener);
+		question.Ask("Again?", "R3", "R4");
 		question.Accept();
 		Assert.Equal("FalseR1R2", heard);
 	}

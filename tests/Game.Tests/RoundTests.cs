@@ -81,7 +81,7 @@ public class RoundTests : SceneTest
 		Assert.Equal(new[] { "5", "17" }, balls.Select(b => b.NumberText.text));
 		Assert.Equal(-60f, ((RectTransform)balls[0].transform).anchoredPosition.x);
 		Assert.Equal(0f, ((RectTransform)balls[1].transform).anchoredPosition.x);
-		Assert.False(balls[1].dx);
+		Assert.False(balls[1].IsNew);
 		Assert.True(game.BallDrawer.Balls[4].activeSelf && game.BallDrawer.Balls[16].activeSelf);
 		Assert.Equal(2, game.BallDrawer.Balls.Count(b => b.activeSelf));
 		Assert.Equal(Color.red, game.NumberBoard.Numbers[16].color);
@@ -117,10 +117,10 @@ public class RoundTests : SceneTest
 
 		Assert.NotSame(game.RowTemplate, row);
 		Assert.Same(game.RowTemplate.transform.parent, row.transform.parent);
-		card.gf(0, 7);
-		card.gf(14, 90);
-		card.gi(90);
-		card.gi(8);
+		card.SetNumber(0, 7);
+		card.SetNumber(14, 90);
+		card.Mark(90);
+		card.Mark(8);
 
 		Assert.Equal("7", card.Cells[0].text);
 		Assert.Equal(card.MarkColor, card.Cells[14].color);
@@ -161,7 +161,7 @@ public class RoundTests : SceneTest
 		AutoMarker idle = game.AutoMarkPanel.GetComponent<AutoMarker>();
 		OfferRotator offers = idle.Offers;
 
-		idle.rd(true);
+		idle.Show(true);
 		Assert.True(game.AutoMarkPanel.activeSelf);
 		Assert.True(offers.OfferPanel.activeSelf);
 		Assert.Equal(LocalizedText.GetLocalizedText14() + "42", offers.Header.text);
@@ -170,7 +170,7 @@ public class RoundTests : SceneTest
 		Assert.Equal(new[] { "1", "2", "3" }, offers.Values.Select(v => v.text));
 		Assert.EndsWith("R5", offers.RoundText.text);
 
-		idle.rd(false);
+		idle.Show(false);
 		Assert.False(offers.OfferPanel.activeSelf);
 		Assert.False(game.AutoMarkPanel.activeSelf);
 	}
@@ -185,7 +185,7 @@ public class RoundTests : SceneTest
 		scene.Wait(0.35f);
 		Assert.False(blinker.Labels[1].enabled);
 		Assert.True(blinker.Labels[0].enabled);
-		blinker.je(1);
+		blinker.MarkWon(1);
 		scene.Wait(0.35f);
 		Assert.True(blinker.Labels[1].enabled);
 

@@ -423,18 +423,18 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator language()
 	{
-		string el = AppConfig.ServerPrefix + LiteralText.bfn("");
-		WWW ca = new WWW(el);
-		yield return ca;
-		if (ca.error != null)
+		string url = AppConfig.ServerPrefix + LiteralText.bfn("");
+		WWW www = new WWW(url);
+		yield return www;
+		if (www.error != null)
 		{
-			print(LiteralText.bfn("") + el);
-			print(LiteralText.bfn("lXJybzo=") + ca.error);
+			print(LiteralText.bfn("") + url);
+			print(LiteralText.bfn("lXJybzo=") + www.error);
 		}
 		else
 		{
-			string text = ca.text;
-			Debug.Log(text + LiteralText.bfn("8A==") + el);
+			string text = www.text;
+			Debug.Log(text + LiteralText.bfn("8A==") + url);
 			if (text.Substring(0, 2) == LiteralText.bfn("n0s="))
 			{
 				string[] array = text.Split(new char[]
@@ -1073,21 +1073,21 @@ public partial class BingoGame : MonoBehaviour
 	{
 		bool roundOver = false;
 		bool hasPrizes = false;
-		string en = AppConfig.ServerPrefix + LiteralText.bfp("") + this.BuildRequestQuery();
+		string url = AppConfig.ServerPrefix + LiteralText.bfp("") + this.BuildRequestQuery();
 		Debug.Log(LiteralText.bfp(""));
-		WWW ca = new WWW(en);
-		yield return ca;
-		Debug.Log(LiteralText.bfp("lWVpbzog") + ca.text);
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		Debug.Log(LiteralText.bfp("lWVpbzog") + www.text);
+		if (www.error != null)
 		{
 			print(LiteralText.bfp(""));
-			print(LiteralText.bfp("pnJybzo=") + ca.error);
+			print(LiteralText.bfp("pnJybzo=") + www.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		else
 		{
 			this.ErrorPanel.SetActive(false);
-			string text = ca.text.Trim();
+			string text = www.text.Trim();
 			string[] array = text.Split(new char[]
 			{
 				LiteralText.bfp("nw==")[0]
@@ -1610,7 +1610,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator LoadPurchasedRound()
 	{
-		string el = string.Concat(new string[]
+		string url = string.Concat(new string[]
 		{
 			AppConfig.ServerPrefix,
 			LiteralText.bgn(""),
@@ -1620,18 +1620,18 @@ public partial class BingoGame : MonoBehaviour
 			LiteralText.bgn("4A=="),
 			this.BuildRequestQuery()
 		});
-		WWW ca = new WWW(el);
-		yield return ca;
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		if (www.error != null)
 		{
 			print(LiteralText.bgn(""));
-			print(LiteralText.bgn("yXJybzo=") + ca.error);
+			print(LiteralText.bgn("yXJybzo=") + www.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		else
 		{
 			this.ErrorPanel.SetActive(false);
-			string text = ca.text.Trim();
+			string text = www.text.Trim();
 			this.RoomName = string.Empty;
 			this.PrizeProgress.setValue(0f, string.Empty);
 			if (text.Substring(0, 2) == LiteralText.bgn("XEQ="))
@@ -1789,20 +1789,20 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator replay()
 	{
-		string el = AppConfig.ServerPrefix + LiteralText.bfr("") + this.SearchInput.text;
+		string url = AppConfig.ServerPrefix + LiteralText.bfr("") + this.SearchInput.text;
 		bool ok = true;
-		WWW ca = new WWW(el);
-		yield return ca;
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		if (www.error != null)
 		{
-			print(LiteralText.bfr("") + el);
-			print(LiteralText.bfr("T3Jybzo=") + ca.error);
+			print(LiteralText.bfr("") + url);
+			print(LiteralText.bfr("T3Jybzo=") + www.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		else
 		{
 			this.ErrorPanel.SetActive(false);
-			string text = ca.text.Trim();
+			string text = www.text.Trim();
 			this.RoomName = string.Empty;
 			this.PrizeProgress.setValue(0f, string.Empty);
 			if (text.Substring(0, 2) == LiteralText.bfr("WEQ="))
@@ -2066,26 +2066,22 @@ public partial class BingoGame : MonoBehaviour
 		{
 			'|'
 		});
-		string rodada = string.Empty;
+		string server = string.Empty;
 		string email = string.Empty;
-		string b = string.Empty;
-		string username = string.Empty;
-		string text = string.Empty;
+		string round = string.Empty;
 		if (array.Length >= 8)
 		{
-			b = array[6];
+			round = array[6];
 			email = array[4];
-			rodada = array[0];
-			username = array[5];
-			text = array[7];
+			server = array[0];
 		}
 		else
 		{
 			return;
 		}
-		if (!rodada.Contains(LiteralText.bgq("")))
+		if (!server.Contains(LiteralText.bgq("")))
 		{
-			rodada = LiteralText.bgq("") + rodada;
+			server = LiteralText.bgq("") + server;
 		}
 		string[] array2 = array[7].Replace(LiteralText.bgq("1A=="), LiteralText.bgq("1g==")).Split(new char[]
 		{
@@ -2117,21 +2113,21 @@ public partial class BingoGame : MonoBehaviour
 		hour = int.Parse(array3[0]);
 		minute = int.Parse(array3[1]);
 		this.logOff();
-		base.StartCoroutine(this.LoginFromNotification(rodada, b, email, new DateTime(year, month, day, hour, minute, second)));
+		base.StartCoroutine(this.LoginFromNotification(server, round, email, new DateTime(year, month, day, hour, minute, second)));
 	}
 
-	private IEnumerator LoginFromNotification(string es, string ex, string ey, DateTime ez)
+	private IEnumerator LoginFromNotification(string server, string round, string email, DateTime ticketTime)
 	{
-		string er = PlayerPrefs.GetString(LiteralText.bfs("bWV2ZW5kYQ=="), string.Empty);
-		if (er.Length > 0)
+		string reseller = PlayerPrefs.GetString(LiteralText.bfs("bWV2ZW5kYQ=="), string.Empty);
+		if (reseller.Length > 0)
 		{
-			er = LiteralText.bfs("OXJ2PQ==") + er;
+			reseller = LiteralText.bfs("OXJ2PQ==") + reseller;
 		}
 		AppConfig.Token = PlayerPrefs.GetString(LiteralText.bfs("bGVuaGE="), LiteralText.bfs("cW9wYXNzeHg="));
 		AppConfig.Platform = AppConfig.HashSha1(AppConfig.Token + AppConfig.BaseUrl);
-		string bz = string.Concat(new string[]
+		string url = string.Concat(new string[]
 		{
-			es,
+			server,
 			LiteralText.bfs(""),
 			PlayerPrefs.GetString(LiteralText.bfs("c29naW4="), LiteralText.bfs("")),
 			LiteralText.bfs("OXNpPQ=="),
@@ -2140,53 +2136,53 @@ public partial class BingoGame : MonoBehaviour
 			AppConfig.ApiVersion,
 			LiteralText.bfs("OWRpZD0="),
 			AppConfig.StatusText,
-			er
+			reseller
 		});
-		WWW ca = new WWW(bz);
-		yield return ca;
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		if (www.error != null)
 		{
 			print(LiteralText.bfs(""));
-			print(LiteralText.bfs("WnJybzo=") + ca.error);
+			print(LiteralText.bfs("WnJybzo=") + www.error);
 			yield break;
 		}
-		string[] et = ca.text.Split(new char[]
+		string[] fields = www.text.Split(new char[]
 		{
 			LiteralText.bfs("Yw==")[0]
 		});
-		string eu = et[0].Trim();
-		print(LiteralText.bfs("") + LiteralText.bfs("Pw==") + ca.text);
-		if (eu == LiteralText.bfs("UEtTSQ=="))
+		string status = fields[0].Trim();
+		print(LiteralText.bfs("") + LiteralText.bfs("Pw==") + www.text);
+		if (status == LiteralText.bfs("UEtTSQ=="))
 		{
-			if (et[4] != AppConfig.ApiVersion)
+			if (fields[4] != AppConfig.ApiVersion)
 			{
 				this.CurrentScreen = LiteralText.bfs("aWVyc2Fv");
 				this.NoticeText.text = LiteralText.bfs("WWF2b3IgQXR1YWxpemFyIG8gQXBsaWNhdGl2bw==");
 				this.StatusText.text = LiteralText.bfs("WWF2b3IgQXR1YWxpemFyIG8gQXBsaWNhdGl2bw==");
-				Debug.Log(LiteralText.bfs("SWVyc2FvIGRpZmVyZW50ZSA=") + et[4]);
+				Debug.Log(LiteralText.bfs("SWVyc2FvIGRpZmVyZW50ZSA=") + fields[4]);
 			}
 			else
 			{
 				this.SetActionButtonsInteractable(true);
-				if (et.Length >= 13)
+				if (fields.Length >= 13)
 				{
-					AppConfig.IsDebug = (et[12] == LiteralText.bfs("Lg=="));
+					AppConfig.IsDebug = (fields[12] == LiteralText.bfs("Lg=="));
 				}
 				this.StringDecoder.SetActive(AppConfig.IsDebug);
-				AppConfig.SessionToken = et[1];
+				AppConfig.SessionToken = fields[1];
 				this.LoginNotice.SetActive(false);
 				this.NoticeText.text = string.Empty;
 				this.MainPanel.SetActive(true);
 				this.CurrentScreen = LiteralText.bfs("");
-				this.RoomCode = et[5];
-				this.ExtraStakes = et[6].Split(new char[]
+				this.RoomCode = fields[5];
+				this.ExtraStakes = fields[6].Split(new char[]
 				{
 					LiteralText.bfs("QA==")[0]
 				});
-				AppConfig.Level = int.Parse(et[7]);
-				AppConfig.DeviceId = et[8];
-				AppConfig.Lives = int.Parse(et[9]);
-				AppConfig.Volume = float.Parse(et[3]);
+				AppConfig.Level = int.Parse(fields[7]);
+				AppConfig.DeviceId = fields[8];
+				AppConfig.Lives = int.Parse(fields[9]);
+				AppConfig.Volume = float.Parse(fields[3]);
 				this.PotValue = AppConfig.Volume;
 				this.PotText.text = this.FormatMoney(this.PotValue);
 				AppConfig.IsSessionReady = true;
@@ -2195,28 +2191,28 @@ public partial class BingoGame : MonoBehaviour
 				this.StatusText.text = LocalizedText.GetLocalizedText117() + AppConfig.User;
 			}
 		}
-		string sf = es + LiteralText.bfs("") + this.BuildRequestQuery();
-		WWW ew = new WWW(sf);
-		yield return ew;
-		Debug.Log(LiteralText.bfs("aWVpbzog") + ew.text);
-		if (ew.error != null)
+		string statusUrl = server + LiteralText.bfs("") + this.BuildRequestQuery();
+		WWW statusWww = new WWW(statusUrl);
+		yield return statusWww;
+		Debug.Log(LiteralText.bfs("aWVpbzog") + statusWww.text);
+		if (statusWww.error != null)
 		{
 			print(LiteralText.bfs(""));
-			print(LiteralText.bfs("WnJybzo=") + ew.error);
+			print(LiteralText.bfs("WnJybzo=") + statusWww.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		else
 		{
-			AppConfig.ServerPrefix = es;
-			string b = string.Empty;
-			string text = ew.text.Trim();
+			AppConfig.ServerPrefix = server;
+			string currentRound = string.Empty;
+			string text = statusWww.text.Trim();
 			string[] array = text.Split(new char[]
 			{
 				LiteralText.bfs("Yw==")[0]
 			});
 			if (text.Substring(0, 2) == LiteralText.bfs("UEs=") && !text.Contains(LiteralText.bfs("")))
 			{
-				b = array[9];
+				currentRound = array[9];
 				string[] array2 = array[11].Split(new char[]
 				{
 					' '
@@ -2243,7 +2239,7 @@ public partial class BingoGame : MonoBehaviour
 				{
 					LiteralText.bfs("Xw==")[0]
 				});
-				b = array[8].Replace(LiteralText.bfs("VU9HQU5ETyBST0RBREE6IA=="), string.Empty);
+				currentRound = array[8].Replace(LiteralText.bfs("VU9HQU5ETyBST0RBREE6IA=="), string.Empty);
 				string[] array4 = array[12].Split(new char[]
 				{
 					' '
@@ -2264,20 +2260,20 @@ public partial class BingoGame : MonoBehaviour
 				}
 				this.clockTime = new DateTime(int.Parse(array4[0]), int.Parse(array4[1]), int.Parse(array4[2]), int.Parse(array5[0]), int.Parse(array5[1]), int.Parse(array5[2]));
 			}
-			if (b == ex)
+			if (currentRound == round)
 			{
-				base.StartCoroutine(this.ConfirmRoundJoin(ey, ex));
+				base.StartCoroutine(this.ConfirmRoundJoin(email, round));
 				this.MessagePopup.AutoCloseSeconds = 5;
 				this.MessagePopup.Show(LocalizedText.GetLocalizedText06());
 			}
 			else
 			{
-				TimeSpan timeSpan = ez - this.clockTime;
+				TimeSpan timeSpan = ticketTime - this.clockTime;
 				if (timeSpan.TotalSeconds < 0.0)
 				{
 					this.Network.RemoveListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
 					this.Network.AddListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
-					this.Network.Ask(LocalizedText.GetLocalizedText59().Replace(LiteralText.bfs("OnI="), ex), ex, ey);
+					this.Network.Ask(LocalizedText.GetLocalizedText59().Replace(LiteralText.bfs("OnI="), round), round, email);
 				}
 				else
 				{
@@ -2285,7 +2281,7 @@ public partial class BingoGame : MonoBehaviour
 					{
 						this.clockTime,
 						LiteralText.bfs("Pw=="),
-						ez,
+						ticketTime,
 						LiteralText.bfs("Pw=="),
 						timeSpan.TotalSeconds
 					}));
@@ -2299,7 +2295,7 @@ public partial class BingoGame : MonoBehaviour
 		yield break;
 	}
 
-	private void OnRoomConfirm(bool accepted, string round, string target)
+	private void OnRoomConfirm(bool accepted, string round, string email)
 	{
 		if (!accepted)
 		{
@@ -2307,25 +2303,25 @@ public partial class BingoGame : MonoBehaviour
 			base.StartCoroutine(this.EnableButtonsLater());
 			return;
 		}
-		base.StartCoroutine(this.JoinRoundLater(target, round));
+		base.StartCoroutine(this.JoinRoundLater(email, round));
 	}
 
-	private IEnumerator LoadRound(string ex)
+	private IEnumerator LoadRound(string round)
 	{
-		string el = AppConfig.ServerPrefix + LiteralText.bft("") + ex;
+		string url = AppConfig.ServerPrefix + LiteralText.bft("") + round;
 		bool ok = true;
-		WWW ca = new WWW(el);
-		yield return ca;
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		if (www.error != null)
 		{
-			print(LiteralText.bft("") + el);
-			print(LiteralText.bft("xXJybzo=") + ca.error);
+			print(LiteralText.bft("") + url);
+			print(LiteralText.bft("xXJybzo=") + www.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		else
 		{
 			this.ErrorPanel.SetActive(false);
-			string text = ca.text.Trim();
+			string text = www.text.Trim();
 			this.RoomName = string.Empty;
 			this.PrizeProgress.setValue(0f, string.Empty);
 			if (text.Substring(0, 2) == LiteralText.bft("0kQ="))
@@ -2385,7 +2381,7 @@ public partial class BingoGame : MonoBehaviour
 				}
 				if (ok)
 				{
-					this.RoomName = ex;
+					this.RoomName = round;
 					this.TotalPrizeText = this.FormatMoney(this.accumulatedValue);
 					this.SecondPrizeText = this.FormatMoney(this.secondPrizeValue);
 					this.FirstPrizeText = this.FormatMoney(this.firstPrizeValue);
@@ -2429,7 +2425,7 @@ public partial class BingoGame : MonoBehaviour
 					this.ResultPanel.gameObject.SetActive(false);
 					if (AppConfig.IsSessionReady)
 					{
-						this.FetchRoundCards(ex);
+						this.FetchRoundCards(round);
 					}
 					else
 					{
@@ -2497,22 +2493,22 @@ public partial class BingoGame : MonoBehaviour
 		yield break;
 	}
 
-	private IEnumerator JoinRoundLater(string ey, string ex)
+	private IEnumerator JoinRoundLater(string email, string round)
 	{
-		base.StartCoroutine(this.LoadRound(ex));
-		string sf = AppConfig.ServerPrefix + LiteralText.bft("") + AppConfig.SessionToken + LiteralText.bft("7HJvZD0=") + ey + LiteralText.bft("OwQ=");
-		WWW ew = new WWW(sf);
-		yield return ew;
-		Debug.LogError(sf);
+		base.StartCoroutine(this.LoadRound(round));
+		string url = AppConfig.ServerPrefix + LiteralText.bft("") + AppConfig.SessionToken + LiteralText.bft("7HJvZD0=") + email + LiteralText.bft("OwQ=");
+		WWW www = new WWW(url);
+		yield return www;
+		Debug.LogError(url);
 		yield break;
 	}
 
-	private IEnumerator ConfirmRoundJoin(string ey, string ex)
+	private IEnumerator ConfirmRoundJoin(string email, string round)
 	{
-		base.StartCoroutine(this.LoadRound(ex));
-		string sf = AppConfig.ServerPrefix + LiteralText.bft("") + AppConfig.SessionToken + LiteralText.bft("7HJvZD0=") + ey + LiteralText.bft("OwY=");
-		WWW ew = new WWW(sf);
-		yield return ew;
+		base.StartCoroutine(this.LoadRound(round));
+		string url = AppConfig.ServerPrefix + LiteralText.bft("") + AppConfig.SessionToken + LiteralText.bft("7HJvZD0=") + email + LiteralText.bft("OwY=");
+		WWW www = new WWW(url);
+		yield return www;
 		yield break;
 	}
 
@@ -2524,14 +2520,14 @@ public partial class BingoGame : MonoBehaviour
 		this.cardIds.Clear();
 		if (AppConfig.IsSessionReady)
 		{
-			WWW ff = new WWW(this.cardsUrl);
+			WWW www = new WWW(this.cardsUrl);
 			Debug.Log(LiteralText.bfw(""));
-			yield return ff;
-			Debug.Log(LiteralText.bfw("") + ff.text);
-			if (ff.error != null)
+			yield return www;
+			Debug.Log(LiteralText.bfw("") + www.text);
+			if (www.error != null)
 			{
 				print(LiteralText.bfw(""));
-				print(LiteralText.bfw("D3Jybzo=") + ff.error);
+				print(LiteralText.bfw("D3Jybzo=") + www.error);
 			}
 			else
 			{
@@ -2539,7 +2535,7 @@ public partial class BingoGame : MonoBehaviour
 				this.cardObjects.Clear();
 				this.myCards.Clear();
 				this.cardIds.Clear();
-				string text = ff.text.Trim();
+				string text = www.text.Trim();
 				string[] array = text.Split(new char[]
 				{
 					LiteralText.bfw("Ng==")[0]
@@ -2747,10 +2743,10 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator getWinners()
 	{
-		string el = AppConfig.ServerPrefix + LiteralText.bgs("") + AppConfig.SessionToken + LiteralText.bgs("4HJvZD0=") + this.SearchInput.text;
-		WWW ca = new WWW(el);
-		yield return ca;
-		string text = ca.text.Trim();
+		string url = AppConfig.ServerPrefix + LiteralText.bgs("") + AppConfig.SessionToken + LiteralText.bgs("4HJvZD0=") + this.SearchInput.text;
+		WWW www = new WWW(url);
+		yield return www;
+		string text = www.text.Trim();
 		if (text.Length > 1 && text.Substring(0, 2) == LiteralText.bgs("AUs="))
 		{
 			foreach (GameObject obj in this.ExtraPanels)
@@ -2787,10 +2783,10 @@ public partial class BingoGame : MonoBehaviour
 				}
 			}
 		}
-		else if (ca.error != null)
+		else if (www.error != null)
 		{
-			print(LiteralText.bgs("") + el);
-			print(LiteralText.bgs("BHJybzo=") + ca.error);
+			print(LiteralText.bgs("") + url);
+			print(LiteralText.bgs("BHJybzo=") + www.error);
 			this.ErrorPanel.SetActive(true);
 		}
 		yield break;
@@ -2804,15 +2800,15 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator FetchRoundCardsRoutine()
 	{
-		string fg = AppConfig.ServerPrefix + LiteralText.bgs("") + AppConfig.SessionToken + LiteralText.bgs("4HJvZD0=") + this.fetchRound;
-		Debug.Log(LiteralText.bgs("") + fg);
-		WWW ca = new WWW(fg);
-		yield return ca;
-		Debug.Log(LiteralText.bgs("") + ca.text);
-		if (ca.error != null)
+		string url = AppConfig.ServerPrefix + LiteralText.bgs("") + AppConfig.SessionToken + LiteralText.bgs("4HJvZD0=") + this.fetchRound;
+		Debug.Log(LiteralText.bgs("") + url);
+		WWW www = new WWW(url);
+		yield return www;
+		Debug.Log(LiteralText.bgs("") + www.text);
+		if (www.error != null)
 		{
-			print(LiteralText.bgs("") + fg);
-			print(LiteralText.bgs("BHJybzo=") + ca.error);
+			print(LiteralText.bgs("") + url);
+			print(LiteralText.bgs("BHJybzo=") + www.error);
 		}
 		else
 		{
@@ -2820,7 +2816,7 @@ public partial class BingoGame : MonoBehaviour
 			this.cardObjects.Clear();
 			this.myCards.Clear();
 			this.cardIds.Clear();
-			string text2 = ca.text.Trim();
+			string text2 = www.text.Trim();
 			string[] array = text2.Split(new char[]
 			{
 				LiteralText.bgs("Ng==")[0]
@@ -3173,7 +3169,7 @@ public partial class BingoGame : MonoBehaviour
 	private IEnumerator confirmaCompra()
 	{
 		string roundId = this.RoundIdText.text;
-		string el = string.Concat(new string[]
+		string url = string.Concat(new string[]
 		{
 			AppConfig.ServerPrefix,
 			LiteralText.bfz(""),
@@ -3192,16 +3188,16 @@ public partial class BingoGame : MonoBehaviour
 			this.BuildRequestQuery()
 		});
 		Debug.Log(LiteralText.bfz(""));
-		WWW ca = new WWW(el);
-		yield return ca;
-		Debug.Log(LiteralText.bfz("62Vpbzog") + ca.text);
-		if (ca.error != null)
+		WWW www = new WWW(url);
+		yield return www;
+		Debug.Log(LiteralText.bfz("62Vpbzog") + www.text);
+		if (www.error != null)
 		{
 			print(LiteralText.bfz(""));
-			print(LiteralText.bfz("2HJybzo=") + ca.error);
+			print(LiteralText.bfz("2HJybzo=") + www.error);
 			yield break;
 		}
-		string text = ca.text.Trim();
+		string text = www.text.Trim();
 		string[] array = text.Split(new char[]
 		{
 			LiteralText.bfz("4Q==")[0]
@@ -3296,7 +3292,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private IEnumerator CompraProgramada()
 	{
-		string el = string.Concat(new object[]
+		string url = string.Concat(new object[]
 		{
 			AppConfig.ServerPrefix,
 			LiteralText.bga(""),
@@ -3310,17 +3306,17 @@ public partial class BingoGame : MonoBehaviour
 			LiteralText.bga(""),
 			this.BuildRequestQuery()
 		});
-		WWW ca = new WWW(el);
-		yield return ca;
+		WWW www = new WWW(url);
+		yield return www;
 		Debug.Log(LiteralText.bga(""));
-		Debug.Log(ca.text);
-		if (ca.error != null)
+		Debug.Log(www.text);
+		if (www.error != null)
 		{
 			print(LiteralText.bga(""));
-			print(LiteralText.bga("o3Jybzo=") + ca.error);
+			print(LiteralText.bga("o3Jybzo=") + www.error);
 			yield break;
 		}
-		string text = ca.text.Trim();
+		string text = www.text.Trim();
 		string[] array = text.Split(new char[]
 		{
 			LiteralText.bga("mg==")[0]
@@ -3367,8 +3363,8 @@ public partial class BingoGame : MonoBehaviour
 		{
 			return;
 		}
-		string pa = AppConfig.ServerPrefix + LiteralText.bhq("") + AppConfig.SessionToken + LiteralText.bhq("Gw==") + this.BuildRequestQuery();
-		this.PurchaseDialogPanel.Load(pa);
+		string url = AppConfig.ServerPrefix + LiteralText.bhq("") + AppConfig.SessionToken + LiteralText.bhq("Gw==") + this.BuildRequestQuery();
+		this.PurchaseDialogPanel.Load(url);
 	}
 
 	public void logOff()
@@ -3400,24 +3396,24 @@ public partial class BingoGame : MonoBehaviour
 		AppConfig.IsDebug = false;
 		this.StartLanguageLoad();
 		this.IsRejected = false;
-		WWW ca = new WWW(this.loginUrl);
-		yield return ca;
-		Debug.Log(LiteralText.bgb("Y2Vpbzog") + ca.text + LiteralText.bgb("NWRlIA=="));
-		if (ca.error != null)
+		WWW www = new WWW(this.loginUrl);
+		yield return www;
+		Debug.Log(LiteralText.bgb("Y2Vpbzog") + www.text + LiteralText.bgb("NWRlIA=="));
+		if (www.error != null)
 		{
 			print(LiteralText.bgb(""));
-			print(LiteralText.bgb("UHJybzo=") + ca.error);
+			print(LiteralText.bgb("UHJybzo=") + www.error);
 			this.MessagePopup.Show(string.Concat(new string[]
 			{
 				LocalizedText.GetLocalizedText08(),
 				LiteralText.bgb("NSg="),
-				ca.error,
+				www.error,
 				LiteralText.bgb("PA==")
 			}));
 		}
 		else
 		{
-			string[] array = ca.text.Split(new char[]
+			string[] array = www.text.Split(new char[]
 			{
 				LiteralText.bgb("aQ==")[0]
 			});
@@ -3506,39 +3502,39 @@ public partial class BingoGame : MonoBehaviour
 			return;
 		}
 		TimeSpan timeSpan = this.countdownEnd - this.countdownNow;
-		int num = (int)timeSpan.TotalSeconds;
-		int num2 = (int)timeSpan.TotalHours;
-		int num3 = (int)timeSpan.TotalMinutes;
+		int totalSeconds = (int)timeSpan.TotalSeconds;
+		int totalHours = (int)timeSpan.TotalHours;
+		int totalMinutes = (int)timeSpan.TotalMinutes;
 		if (this.statusTicks < 5 && AppConfig.IsSessionReady)
 		{
 			this.statusTicks++;
 		}
-		if ((num == 300 && !this.announced5Min) || (num == 299 && !this.announced5Min))
+		if ((totalSeconds == 300 && !this.announced5Min) || (totalSeconds == 299 && !this.announced5Min))
 		{
 			this.announced5Min = true;
 			this.Announcer.PlayNumberClip(5);
 		}
-		if ((num == 240 && !this.announced4Min) || (num == 239 && !this.announced4Min))
+		if ((totalSeconds == 240 && !this.announced4Min) || (totalSeconds == 239 && !this.announced4Min))
 		{
 			this.announced4Min = true;
 			this.Announcer.PlayNumberClip(4);
 		}
-		if ((num == 180 && !this.announced3Min) || (num == 179 && !this.announced3Min))
+		if ((totalSeconds == 180 && !this.announced3Min) || (totalSeconds == 179 && !this.announced3Min))
 		{
 			this.announced3Min = true;
 			this.Announcer.PlayNumberClip(3);
 		}
-		if ((num == 120 && !this.announced2Min) || (num == 119 && !this.announced2Min))
+		if ((totalSeconds == 120 && !this.announced2Min) || (totalSeconds == 119 && !this.announced2Min))
 		{
 			this.announced2Min = true;
 			this.Announcer.PlayNumberClip(2);
 		}
-		if ((num == 60 && !this.announced1Min) || (num == 59 && !this.announced1Min))
+		if ((totalSeconds == 60 && !this.announced1Min) || (totalSeconds == 59 && !this.announced1Min))
 		{
 			this.announced1Min = true;
 			this.Announcer.PlayNumberClip(1);
 		}
-		if (num < 11)
+		if (totalSeconds < 11)
 		{
 			this.ShowGameButtons(false);
 			if (!this.finalCallDone)
@@ -3550,7 +3546,7 @@ public partial class BingoGame : MonoBehaviour
 				this.Announcer.PlayIntro();
 			}
 		}
-		if (num < 60 && num3 < 1 && num2 < 1)
+		if (totalSeconds < 60 && totalMinutes < 1 && totalHours < 1)
 		{
 			if (!this.ResultPanel.gameObject.activeSelf && !this.isReplay && !this.RoundRunning)
 			{
@@ -3558,7 +3554,7 @@ public partial class BingoGame : MonoBehaviour
 				this.ResultPanel.gameObject.SetActive(true);
 				this.LampIndicator.SetSkinSprite(0);
 			}
-			this.ResultPanel.UpdateCounts(num2, num3, num);
+			this.ResultPanel.UpdateCounts(totalHours, totalMinutes, totalSeconds);
 			this.ResultPanel.SetTexts(this.RoundIdText.text, this.PrizeLabels[0].text, this.PrizeLabels[1].text, this.PrizeLabels[2].text, this.TotalText.text, this.PrizeCountText.text);
 			if (this.CountdownDisplay)
 			{
@@ -3571,7 +3567,7 @@ public partial class BingoGame : MonoBehaviour
 			base.Invoke(LiteralText.bhs(""), 1f);
 			this.countdownNow = this.countdownNow.AddSeconds(1.0);
 		}
-		if (num2 + num3 + num > 0 && !this.RoundRunning)
+		if (totalHours + totalMinutes + totalSeconds > 0 && !this.RoundRunning)
 		{
 			this.CountdownText.text = timeSpan.Hours.ToString(LiteralText.bhs("bjA=")) + LiteralText.bhs("ZA==") + timeSpan.Minutes.ToString(LiteralText.bhs("bjA=")) + LiteralText.bhs("ZA==") + timeSpan.Seconds.ToString(LiteralText.bhs("bjA="));
 		}

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class NetworkClient : MonoBehaviour
 {
-	public delegate void NetworkCallback(bool accepted, string round, string target);
+	public delegate void NetworkCallback(bool accepted, string round, string email);
 
 	public Text QuestionText;
 
@@ -11,7 +11,7 @@ public class NetworkClient : MonoBehaviour
 
 	private string round;
 
-	private string target;
+	private string email;
 
 	public void AddListener(NetworkCallback callback)
 	{
@@ -23,10 +23,10 @@ public class NetworkClient : MonoBehaviour
 		this.listeners -= callback;
 	}
 
-	public void Ask(string message, string round, string target)
+	public void Ask(string message, string round, string email)
 	{
 		this.round = round;
-		this.target = target;
+		this.email = email;
 		this.QuestionText.text = message;
 		base.gameObject.SetActive(true);
 	}
@@ -46,7 +46,7 @@ public class NetworkClient : MonoBehaviour
 		base.gameObject.SetActive(false);
 		if (this.listeners != null)
 		{
-			this.listeners(accepted, this.round, this.target);
+			this.listeners(accepted, this.round, this.email);
 		}
 	}
 }

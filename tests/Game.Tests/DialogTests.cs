@@ -170,7 +170,7 @@ public class DialogTests : SceneTest
 	{
 		NetworkClient question = Get<BingoGame>().Network;
 		string heard = null;
-		NetworkClient.NetworkCallback listener = (accepted, round, target) => heard = accepted + round + target;
+		NetworkClient.NetworkCallback listener = (accepted, round, email) => heard = accepted + round + email;
 		question.AddListener(listener);
 
 		question.Ask("Join?", "R1", "R2");

@@ -13,7 +13,7 @@ public class AppConfig : MonoBehaviour {
 	public static string SessionToken;
 	public static bool IsMuted;
 	public static Texture QrTexture;
-	public static float Volume;
+	public static float Balance;
 	public static bool IsSessionReady;
 	public static string ServerUrl;
 	public static string LastMessage;
@@ -29,14 +29,14 @@ public class AppConfig : MonoBehaviour {
 	public static bool IsDebug = true;
 	public static string ApiKey = LiteralText.bik("");
 	public static string User = string.Empty;
-	public static string Token = string.Empty;
-	public static string StatusText = LiteralText.bik("XjAyMDMwNDA1MA==");
+	public static string Password = string.Empty;
+	public static string DeviceUniqueId = LiteralText.bik("XjAyMDMwNDA1MA==");
 	public static string BaseUrl = LiteralText.bik("");
 
 	public static string ApiVersion = LiteralText.bik("WS43Ng==");
 	public static string ClientVersion = LiteralText.bik("WDAuMDA=");
 
-	public static string Platform = string.Empty;
+	public static string PasswordHash = string.Empty;
 
 	public static string DeviceId = LiteralText.bik("");
 

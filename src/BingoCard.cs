@@ -5,9 +5,9 @@ public class BingoCard : Object
 {
 	public string rodada;
 
-	public int Points;
+	public int CardNumber;
 
-	public int PendingDraws;
+	public int Position;
 
 	public int[] Numbers = new int[15];
 
@@ -21,11 +21,11 @@ public class BingoCard : Object
 
 	public bool EnableAutoMark = true;
 
-	public bool Column0Complete;
+	public bool Row0HasFour;
 
-	public bool Column1Complete;
+	public bool Row1HasFour;
 
-	public bool Column2Complete;
+	public bool Row2HasFour;
 
 	public bool Row0Complete;
 
@@ -47,9 +47,9 @@ public class BingoCard : Object
 		int first = this.CountMarks(0);
 		int second = this.CountMarks(1);
 		int third = this.CountMarks(2);
-		this.Column0Complete = first >= 4;
-		this.Column1Complete = second >= 4;
-		this.Column2Complete = third >= 4;
+		this.Row0HasFour = first >= 4;
+		this.Row1HasFour = second >= 4;
+		this.Row2HasFour = third >= 4;
 		this.Row0Complete = first == 5;
 		this.Row1Complete = second == 5;
 		this.Row2Complete = third == 5;

@@ -155,7 +155,7 @@ public partial class BingoGame : MonoBehaviour
 	private List<GameObject> ballObjects = new List<GameObject>();
 
 	[NonSerialized]
-	public float PotValue;
+	public float Balance;
 
 	private float[] speedSettings = new float[]
 	{
@@ -492,11 +492,11 @@ public partial class BingoGame : MonoBehaviour
 			this.ballNumbers[i] = i + 1;
 		}
 		DeviceIdProvider provider = new DeviceIdProvider();
-		AppConfig.StatusText = provider.GetDeviceId().Replace(LiteralText.bge("+A=="), string.Empty).Replace(LiteralText.bge("7w=="), string.Empty);
-		Debug.Log(LiteralText.bge("") + AppConfig.StatusText);
+		AppConfig.DeviceUniqueId = provider.GetDeviceId().Replace(LiteralText.bge("+A=="), string.Empty).Replace(LiteralText.bge("7w=="), string.Empty);
+		Debug.Log(LiteralText.bge("") + AppConfig.DeviceUniqueId);
 		AppConfig.IsSessionReady = false;
-		AppConfig.Volume = 0f;
-		this.PotValue = 0f;
+		AppConfig.Balance = 0f;
+		this.Balance = 0f;
 		this.StartLanguageLoad();
 		this.ShowGameButtons(true);
 		this.SetActionButtonsInteractable(false);
@@ -532,8 +532,8 @@ public partial class BingoGame : MonoBehaviour
 				this.cardObjects.Add(gameObject);
 				gameObject.SetActive(true);
 				gameObject.GetComponent<BingoCard2>().rodada = card.rodada;
-				gameObject.GetComponent<BingoCard2>().CardNumber = card.Points;
-				gameObject.GetComponent<BingoCard2>().HeaderText.text = LiteralText.bgf("fg==") + card.PendingDraws.ToString() + LiteralText.bgf("") + card.Points.ToString() + LiteralText.bgf("") + card.rodada;
+				gameObject.GetComponent<BingoCard2>().CardNumber = card.CardNumber;
+				gameObject.GetComponent<BingoCard2>().HeaderText.text = LiteralText.bgf("fg==") + card.Position.ToString() + LiteralText.bgf("") + card.CardNumber.ToString() + LiteralText.bgf("") + card.rodada;
 				for (int i = 0; i < 15; i++)
 				{
 					gameObject.GetComponent<BingoCard2>().SetNumber(i, card.Numbers[i]);
@@ -614,8 +614,8 @@ public partial class BingoGame : MonoBehaviour
 		{
 			BingoCard2 component = this.cardObjects[j].GetComponent<BingoCard2>();
 			component.Reset();
-			component.CardNumber = this.myCards[j].Points;
-			component.HeaderText.text = LiteralText.bgh("Bw==") + this.myCards[j].PendingDraws.ToString() + LiteralText.bgh("") + component.CardNumber.ToString() + LiteralText.bgh("") + component.rodada;
+			component.CardNumber = this.myCards[j].CardNumber;
+			component.HeaderText.text = LiteralText.bgh("Bw==") + this.myCards[j].Position.ToString() + LiteralText.bgh("") + component.CardNumber.ToString() + LiteralText.bgh("") + component.rodada;
 			component.FirstPrizeOpen = (!this.firstPrizeTaken);
 			component.SecondPrizeOpen = (!this.secondPrizeTaken);
 			component.ThirdPrizeOpen = (!this.thirdPrizeTaken);
@@ -640,7 +640,7 @@ public partial class BingoGame : MonoBehaviour
 		for (int m = 0; m < num; m++)
 		{
 			array[m] = new RowData();
-			array[m].Title = this.allCards[m].PlayerName.ToUpper() + LiteralText.bgh("aQ==") + this.allCards[m].Points.ToString();
+			array[m].Title = this.allCards[m].PlayerName.ToUpper() + LiteralText.bgh("aQ==") + this.allCards[m].CardNumber.ToString();
 			if (this.prizeStage < 1)
 			{
 				array[m].Values = this.allCards[m].GetRow1Numbers();
@@ -649,7 +649,7 @@ public partial class BingoGame : MonoBehaviour
 				{
 					int num2 = this.allCards[m].GetBestGroup(this.prizeStage);
 					string[] array2 = this.allCards[m].GetUnmarkedInGroup(num2);
-					if ((this.prizeStage == -1 && (this.allCards[m].Column0Complete || this.allCards[m].Column1Complete || this.allCards[m].Column2Complete)) || (this.prizeStage == 0 && (this.allCards[m].Row0Complete || this.allCards[m].Row1Complete || this.allCards[m].Row2Complete)))
+					if ((this.prizeStage == -1 && (this.allCards[m].Row0HasFour || this.allCards[m].Row1HasFour || this.allCards[m].Row2HasFour)) || (this.prizeStage == 0 && (this.allCards[m].Row0Complete || this.allCards[m].Row1Complete || this.allCards[m].Row2Complete)))
 					{
 						string[] array3 = new string[]
 						{
@@ -700,7 +700,7 @@ public partial class BingoGame : MonoBehaviour
 		this.checkingPrizes = true;
 		foreach (BingoCard card in this.allCards)
 		{
-			if (!this.firstPrizeTaken && (card.Column0Complete || card.Column1Complete || card.Column2Complete))
+			if (!this.firstPrizeTaken && (card.Row0HasFour || card.Row1HasFour || card.Row2HasFour))
 			{
 				this.firstPrizeTaken = true;
 				card.EnableSound = false;
@@ -728,7 +728,7 @@ public partial class BingoGame : MonoBehaviour
 		this.winningCards.Clear();
 		foreach (BingoCard card in this.allCards)
 		{
-			if (stage == 0 && (card.Column0Complete || card.Column1Complete || card.Column2Complete))
+			if (stage == 0 && (card.Row0HasFour || card.Row1HasFour || card.Row2HasFour))
 			{
 				this.winningCards.Add(card);
 			}
@@ -814,13 +814,13 @@ public partial class BingoGame : MonoBehaviour
 		{
 			array[i] = new BingoCard();
 			array[i].PlayerName = this.winningCards[i].PlayerName;
-			array[i].Points = this.winningCards[i].Points;
+			array[i].CardNumber = this.winningCards[i].CardNumber;
 			if (stage == 0)
 			{
 				this.winnerEntry.GetFirstRows().Add(new string[]
 				{
 					array[i].PlayerName,
-					array[i].Points.ToString()
+					array[i].CardNumber.ToString()
 				});
 			}
 			if (stage == 1)
@@ -828,7 +828,7 @@ public partial class BingoGame : MonoBehaviour
 				this.winnerEntry.GetSecondRows().Add(new string[]
 				{
 					array[i].PlayerName,
-					array[i].Points.ToString()
+					array[i].CardNumber.ToString()
 				});
 			}
 			if (stage == 2 || stage == 3)
@@ -836,7 +836,7 @@ public partial class BingoGame : MonoBehaviour
 				this.winnerEntry.GetThirdRows().Add(new string[]
 				{
 					array[i].PlayerName,
-					array[i].Points.ToString()
+					array[i].CardNumber.ToString()
 				});
 			}
 			for (int j = 0; j < 15; j++)
@@ -1034,12 +1034,12 @@ public partial class BingoGame : MonoBehaviour
 
 	public string BuildRequestQuery()
 	{
-		AppConfig.Platform = AppConfig.HashSha1(AppConfig.Token + AppConfig.BaseUrl);
+		AppConfig.PasswordHash = AppConfig.HashSha1(AppConfig.Password + AppConfig.BaseUrl);
 		string reseller = PlayerPrefs.GetString(LiteralText.bgk("ZGV2ZW5kYQ=="), string.Empty);
-		string result = LiteralText.bgk("YD0=") + AppConfig.ApiVersion + LiteralText.bgk("MHVuPQ==") + AppConfig.User + LiteralText.bgk("MHB3PQ==") + AppConfig.Platform + LiteralText.bgk("MGRpZD0=") + AppConfig.StatusText + LiteralText.bgk("MHJ2PQ==") + reseller;
+		string result = LiteralText.bgk("YD0=") + AppConfig.ApiVersion + LiteralText.bgk("MHVuPQ==") + AppConfig.User + LiteralText.bgk("MHB3PQ==") + AppConfig.PasswordHash + LiteralText.bgk("MGRpZD0=") + AppConfig.DeviceUniqueId + LiteralText.bgk("MHJ2PQ==") + reseller;
 		if (reseller.Length < 1)
 		{
-			result = LiteralText.bgk("YD0=") + AppConfig.ApiVersion + LiteralText.bgk("MHVuPQ==") + AppConfig.User + LiteralText.bgk("MHB3PQ==") + AppConfig.Platform + LiteralText.bgk("MGRpZD0=") + AppConfig.StatusText;
+			result = LiteralText.bgk("YD0=") + AppConfig.ApiVersion + LiteralText.bgk("MHVuPQ==") + AppConfig.User + LiteralText.bgk("MHB3PQ==") + AppConfig.PasswordHash + LiteralText.bgk("MGRpZD0=") + AppConfig.DeviceUniqueId;
 		}
 		return result;
 	}
@@ -1048,21 +1048,21 @@ public partial class BingoGame : MonoBehaviour
 	{
 		this.Clube = club;
 		DeviceIdProvider provider = new DeviceIdProvider();
-		AppConfig.StatusText = provider.GetDeviceId().Replace(LiteralText.bgl("vQ=="), string.Empty).Replace(LiteralText.bgl("qg=="), string.Empty);
-		AppConfig.Token = password;
+		AppConfig.DeviceUniqueId = provider.GetDeviceId().Replace(LiteralText.bgl("vQ=="), string.Empty).Replace(LiteralText.bgl("qg=="), string.Empty);
+		AppConfig.Password = password;
 		AppConfig.User = user;
-		AppConfig.Platform = AppConfig.HashSha1(password + AppConfig.BaseUrl);
+		AppConfig.PasswordHash = AppConfig.HashSha1(password + AppConfig.BaseUrl);
 		this.loginUrl = string.Concat(new string[]
 		{
 			AppConfig.ServerPrefix,
 			LiteralText.bgl(""),
 			user,
 			LiteralText.bgl(""),
-			AppConfig.Platform,
+			AppConfig.PasswordHash,
 			LiteralText.bgl("tnY9"),
 			AppConfig.ApiVersion,
 			LiteralText.bgl(""),
-			AppConfig.StatusText,
+			AppConfig.DeviceUniqueId,
 			LiteralText.bgl("tnJ2PQ=="),
 			reseller
 		});
@@ -2023,7 +2023,7 @@ public partial class BingoGame : MonoBehaviour
 			{
 				LiteralText.bgo("hQ==")[0]
 			});
-			int points = int.Parse(array2[15]);
+			int cardNumber = int.Parse(array2[15]);
 			string playerName = array2[17];
 			BingoCard card = new BingoCard();
 			card.Numbers = new int[15];
@@ -2032,13 +2032,13 @@ public partial class BingoGame : MonoBehaviour
 			{
 				prize = 0;
 			}
-			card.PendingDraws = i + 1;
+			card.Position = i + 1;
 			for (int j = 0; j < 15; j++)
 			{
 				card.Numbers[j] = int.Parse(array2[j]);
 			}
 			card.Prize = prize;
-			card.Points = points;
+			card.CardNumber = cardNumber;
 			card.PlayerName = playerName;
 			this.allCards.Add(card);
 		}
@@ -2123,19 +2123,19 @@ public partial class BingoGame : MonoBehaviour
 		{
 			reseller = LiteralText.bfs("OXJ2PQ==") + reseller;
 		}
-		AppConfig.Token = PlayerPrefs.GetString(LiteralText.bfs("bGVuaGE="), LiteralText.bfs("cW9wYXNzeHg="));
-		AppConfig.Platform = AppConfig.HashSha1(AppConfig.Token + AppConfig.BaseUrl);
+		AppConfig.Password = PlayerPrefs.GetString(LiteralText.bfs("bGVuaGE="), LiteralText.bfs("cW9wYXNzeHg="));
+		AppConfig.PasswordHash = AppConfig.HashSha1(AppConfig.Password + AppConfig.BaseUrl);
 		string url = string.Concat(new string[]
 		{
 			server,
 			LiteralText.bfs(""),
 			PlayerPrefs.GetString(LiteralText.bfs("c29naW4="), LiteralText.bfs("")),
 			LiteralText.bfs("OXNpPQ=="),
-			AppConfig.Platform,
+			AppConfig.PasswordHash,
 			LiteralText.bfs("OXY9"),
 			AppConfig.ApiVersion,
 			LiteralText.bfs("OWRpZD0="),
-			AppConfig.StatusText,
+			AppConfig.DeviceUniqueId,
 			reseller
 		});
 		WWW www = new WWW(url);
@@ -2182,9 +2182,9 @@ public partial class BingoGame : MonoBehaviour
 				AppConfig.Level = int.Parse(fields[7]);
 				AppConfig.DeviceId = fields[8];
 				AppConfig.Lives = int.Parse(fields[9]);
-				AppConfig.Volume = float.Parse(fields[3]);
-				this.PotValue = AppConfig.Volume;
-				this.PotText.text = this.FormatMoney(this.PotValue);
+				AppConfig.Balance = float.Parse(fields[3]);
+				this.Balance = AppConfig.Balance;
+				this.PotText.text = this.FormatMoney(this.Balance);
 				AppConfig.IsSessionReady = true;
 				AppConfig.User = PlayerPrefs.GetString(LiteralText.bfs("c29naW4="), string.Empty);
 				base.StartCoroutine(this.getUserInfo());
@@ -2432,9 +2432,9 @@ public partial class BingoGame : MonoBehaviour
 						int num = this.myCards.Count + 1;
 						foreach (BingoCard card in this.extraCards)
 						{
-							card.PendingDraws = num;
+							card.Position = num;
 							this.myCards.Add(card);
-							this.cardIds.Add(card.Points);
+							this.cardIds.Add(card.CardNumber);
 							num++;
 						}
 						this.ClearCardObjects();
@@ -2557,10 +2557,10 @@ public partial class BingoGame : MonoBehaviour
 						{
 							LiteralText.bfw("aQ==")[0]
 						});
-						int points = int.Parse(array3[0]);
+						int cardNumber = int.Parse(array3[0]);
 						BingoCard card = new BingoCard();
 						card.Numbers = new int[15];
-						card.PendingDraws = i + 1;
+						card.Position = i + 1;
 						bool flag = false;
 						if (array3.Length >= 17)
 						{
@@ -2571,23 +2571,23 @@ public partial class BingoGame : MonoBehaviour
 						{
 							card.Numbers[j] = int.Parse(array3[j + 1]);
 						}
-						card.Points = points;
+						card.CardNumber = cardNumber;
 						card.PlayerName = LiteralText.bfw("CWFydGVsYQ==");
 						if (flag && card.rodada == this.cardsRound)
 						{
 							this.myCards.Add(card);
-							this.cardIds.Add(points);
+							this.cardIds.Add(cardNumber);
 						}
 						else if (flag && card.rodada != this.cardsRound)
 						{
-							Debug.LogError(LiteralText.bfw("CWFydGVsYTog") + card.Points + LiteralText.bfw("") + card.rodada + LiteralText.bfw("amUgbmFvIGE6IA==") + this.cardsRound);
+							Debug.LogError(LiteralText.bfw("CWFydGVsYTog") + card.CardNumber + LiteralText.bfw("") + card.rodada + LiteralText.bfw("amUgbmFvIGE6IA==") + this.cardsRound);
 						}
 						else if (!flag)
 						{
 							this.myCards.Add(card);
-							this.cardIds.Add(points);
+							this.cardIds.Add(cardNumber);
 						}
-						Debug.Log(LiteralText.bfw("") + points);
+						Debug.Log(LiteralText.bfw("") + cardNumber);
 					}
 				}
 				else if (this.myCards.Count == 0)
@@ -2603,9 +2603,9 @@ public partial class BingoGame : MonoBehaviour
 				int num = this.myCards.Count + 1;
 				foreach (BingoCard card2 in this.extraCards)
 				{
-					card2.PendingDraws = num;
+					card2.Position = num;
 					this.myCards.Add(card2);
-					this.cardIds.Add(card2.Points);
+					this.cardIds.Add(card2.CardNumber);
 					num++;
 				}
 				this.ClearCardObjects();
@@ -2618,9 +2618,9 @@ public partial class BingoGame : MonoBehaviour
 			int num2 = this.myCards.Count + 1;
 			foreach (BingoCard card3 in this.extraCards)
 			{
-				card3.PendingDraws = num2;
+				card3.Position = num2;
 				this.myCards.Add(card3);
-				this.cardIds.Add(card3.Points);
+				this.cardIds.Add(card3.CardNumber);
 				num2++;
 			}
 			this.ClearCardObjects();
@@ -2838,10 +2838,10 @@ public partial class BingoGame : MonoBehaviour
 					{
 						LiteralText.bgs("aQ==")[0]
 					});
-					int points = int.Parse(array3[0]);
+					int cardNumber = int.Parse(array3[0]);
 					BingoCard card = new BingoCard();
 					card.Numbers = new int[15];
-					card.PendingDraws = i + 1;
+					card.Position = i + 1;
 					bool flag = false;
 					if (array3.Length >= 17)
 					{
@@ -2852,23 +2852,23 @@ public partial class BingoGame : MonoBehaviour
 					{
 						card.Numbers[j] = int.Parse(array3[j + 1]);
 					}
-					card.Points = points;
+					card.CardNumber = cardNumber;
 					card.PlayerName = LiteralText.bgs("CWFydGVsYQ==");
 					if (flag && card.rodada == this.cardsRound)
 					{
 						this.myCards.Add(card);
-						this.cardIds.Add(points);
+						this.cardIds.Add(cardNumber);
 					}
 					else if (flag && card.rodada != this.cardsRound)
 					{
-						Debug.LogError(LiteralText.bgs("CWFydGVsYTog") + card.Points + LiteralText.bgs("") + card.rodada + LiteralText.bgs("amUgbmFvIGE6IA==") + this.cardsRound);
+						Debug.LogError(LiteralText.bgs("CWFydGVsYTog") + card.CardNumber + LiteralText.bgs("") + card.rodada + LiteralText.bgs("amUgbmFvIGE6IA==") + this.cardsRound);
 					}
 					else if (!flag)
 					{
 						this.myCards.Add(card);
-						this.cardIds.Add(points);
+						this.cardIds.Add(cardNumber);
 					}
-					Debug.Log(LiteralText.bgs("") + points);
+					Debug.Log(LiteralText.bgs("") + cardNumber);
 				}
 			}
 			else if (this.myCards.Count == 0)
@@ -2884,9 +2884,9 @@ public partial class BingoGame : MonoBehaviour
 			int num = this.myCards.Count + 1;
 			foreach (BingoCard card2 in this.extraCards)
 			{
-				card2.PendingDraws = num;
+				card2.Position = num;
 				this.myCards.Add(card2);
-				this.cardIds.Add(card2.Points);
+				this.cardIds.Add(card2.CardNumber);
 				num++;
 			}
 			this.ClearCardObjects();
@@ -3242,7 +3242,7 @@ public partial class BingoGame : MonoBehaviour
 	{
 		float amount = choice.Amount;
 		Debug.Log(LiteralText.bhl("") + choice.ExtraText.text + LiteralText.bhl("") + choice.ValueText.text + LiteralText.bhl("GWZsb2F0IA==") + amount);
-		this.CardPurchaseDialog.Open(this.PotValue, choice.Amount, choice.ExtraText.text, choice.NameText.text, choice.Stat1Text.text, choice.Stat2Text.text, choice.Stat3Text.text, true);
+		this.CardPurchaseDialog.Open(this.Balance, choice.Amount, choice.ExtraText.text, choice.NameText.text, choice.Stat1Text.text, choice.Stat2Text.text, choice.Stat3Text.text, true);
 		this.PurchaseDialogPanel.gameObject.SetActive(false);
 	}
 
@@ -3253,7 +3253,7 @@ public partial class BingoGame : MonoBehaviour
 			return;
 		}
 		this.CurrentScreen = LiteralText.bhm("");
-		this.CardPurchaseDialog.Open(this.PotValue, float.Parse(this.CardPrice), this.RoomName, this.RoundStamp, this.PrizeLabels[0].text, this.PrizeLabels[1].text, this.PrizeLabels[2].text, false);
+		this.CardPurchaseDialog.Open(this.Balance, float.Parse(this.CardPrice), this.RoomName, this.RoundStamp, this.PrizeLabels[0].text, this.PrizeLabels[1].text, this.PrizeLabels[2].text, false);
 	}
 
 	public void PurchaseCard(int cardId, float price)
@@ -3323,9 +3323,9 @@ public partial class BingoGame : MonoBehaviour
 		});
 		if (text.Substring(0, 2) == LiteralText.bga("qUs="))
 		{
-			this.PotValue = float.Parse(array[4]);
-			this.PotText.text = this.FormatMoney(this.PotValue);
-			AppConfig.Volume = this.PotValue;
+			this.Balance = float.Parse(array[4]);
+			this.PotText.text = this.FormatMoney(this.Balance);
+			AppConfig.Balance = this.Balance;
 			string[] entries = array[5].Split(new char[]
 			{
 				LiteralText.bga("xw==")[0]
@@ -3370,8 +3370,8 @@ public partial class BingoGame : MonoBehaviour
 	public void logOff()
 	{
 		AppConfig.IsSessionReady = false;
-		this.PotValue = 0f;
-		AppConfig.Volume = 0f;
+		this.Balance = 0f;
+		AppConfig.Balance = 0f;
 		this.PotText.text = string.Empty;
 		this.wonAmount = 0f;
 		this.WonText.text = string.Empty;
@@ -3452,9 +3452,9 @@ public partial class BingoGame : MonoBehaviour
 					Debug.Log(LiteralText.bgb("eG9lZGE6IA==") + array[8]);
 					AppConfig.Lives = int.Parse(array[9]);
 					this.contagemTempo();
-					AppConfig.Volume = float.Parse(array[3]);
-					this.PotValue = AppConfig.Volume;
-					this.PotText.text = this.FormatMoney(this.PotValue);
+					AppConfig.Balance = float.Parse(array[3]);
+					this.Balance = AppConfig.Balance;
+					this.PotText.text = this.FormatMoney(this.Balance);
 					AppConfig.IsSessionReady = true;
 					base.StartCoroutine(LiteralText.bgb(""));
 					this.StatusText.text = LocalizedText.GetLocalizedText117() + AppConfig.User;

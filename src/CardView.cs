@@ -21,7 +21,7 @@ public class CardView : MonoBehaviour
 			this.Cells[i].color = card.Marked[i] ? this.MarkColor : Color.black;
 		}
 		this.PlayerText.text = card.PlayerName;
-		this.NumberText.text = card.Points.ToString();
+		this.NumberText.text = card.CardNumber.ToString();
 		this.LabelText.text = label;
 		base.gameObject.SetActive(true);
 	}

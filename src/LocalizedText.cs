@@ -28,7 +28,7 @@ public class LocalizedText : MonoBehaviour
         return LiteralText.bld("dE9SQQ==");
     }
 
-    public static string getWinners()
+    public static string GetWinnersText()
     {
         if (language == 0)
         {

@@ -59,7 +59,7 @@ public class LoginPanel : MonoBehaviour {
     {
         string timestamp = DateTime.Now.Millisecond.ToString();
         print(LiteralText.bin("D2FzaCBzaGExPj4+Pj4+Pj4+Pj4+Pj4+Pj4+Pj4=") + AppConfig.HashWithSalt(LiteralText.bin("djEyMjMz")));
-        string url = AppConfig.ServerPrefix + LiteralText.bin("aGzsP1dsw6Emk6KleryjVS4wbHB/Lb8pk6kwwhP7hm0=") + UserInput.text + LiteralText.bin("YXB3PQ==") + AppConfig.HashWithSalt(PasswordInput.text) + LiteralText.bin("YXY9") + AppConfig.ApiVersion + LiteralText.bin("YXNpPQ==") + AppConfig.Separator + LiteralText.bin("YXRzPQ==") + timestamp + LiteralText.bin("YWRpZD0=") + AppConfig.StatusText;
+        string url = AppConfig.ServerPrefix + LiteralText.bin("aGzsP1dsw6Emk6KleryjVS4wbHB/Lb8pk6kwwhP7hm0=") + UserInput.text + LiteralText.bin("YXB3PQ==") + AppConfig.HashWithSalt(PasswordInput.text) + LiteralText.bin("YXY9") + AppConfig.ApiVersion + LiteralText.bin("YXNpPQ==") + AppConfig.Separator + LiteralText.bin("YXRzPQ==") + timestamp + LiteralText.bin("YWRpZD0=") + AppConfig.DeviceUniqueId;
         return url;
     }
 
@@ -327,16 +327,16 @@ public class LoginPanel : MonoBehaviour {
 			this.ClubInput.text = AppConfig.SavedLogin;
 		}
 		
-		this.ServerLabel.text = AppConfig.StatusText;
-		this.verAuxSocket = AppConfig.StatusText;
+		this.ServerLabel.text = AppConfig.DeviceUniqueId;
+		this.verAuxSocket = AppConfig.DeviceUniqueId;
 	}
 	
 	void Update(){
 
 
-		if(this.verAuxSocket != AppConfig.StatusText){
-			this.ServerLabel.text = AppConfig.StatusText;
-			this.verAuxSocket = AppConfig.StatusText;
+		if(this.verAuxSocket != AppConfig.DeviceUniqueId){
+			this.ServerLabel.text = AppConfig.DeviceUniqueId;
+			this.verAuxSocket = AppConfig.DeviceUniqueId;
 		}
 		
 		if(AppConfig.IsSessionReady && !trataEnter && this.QrPanel.activeInHierarchy){

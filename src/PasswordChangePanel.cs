@@ -20,7 +20,7 @@ public class PasswordChangePanel : MonoBehaviour {
 		CurrentPasswordInput.enabled = false;
 		NewPasswordInput.enabled = false;
 		ConfirmPasswordInput.enabled = false;
-		if (CurrentPasswordInput.text == AppConfig.Token) {
+		if (CurrentPasswordInput.text == AppConfig.Password) {
 			if (NewPasswordInput.text.Length < 6) {
 				MessageText.text = LiteralText.Decode03 ("cqd/LLd/LL/"+"LCxgLCxlLCw="+"JCZqbjw2P18gaTgyMiElLdd/LL"+"1/LLd/LCxmLCxnLA=="+"CmQpLA=="+"PSAiaCBqZSRlKGxpaDk5OjodLdd/LL"+"d/LCxlLCxnLCxrLA==LCxoLCxgLCxlLA==" +"bSg6I2ghbi0gamwsZCw="+"CwpPmsg7CluKiV3a3o0ayk9NDc9P2ktR3h6Oj4/NzU+NTo6Ojk7ICojJjRy"+"NTw3Pjs4ejk5OT4/PSshJCwlKi4yPC4yPz0tOScvKztzIkh3LTcuJTg0NS4yPC4yPz0tJy");
 				CurrentPasswordInput.enabled = true;
@@ -49,7 +49,7 @@ public class PasswordChangePanel : MonoBehaviour {
 	}
 
 	IEnumerator trocaSenha(){
-		string link = AppConfig.ServerPrefix + LiteralText.Decode01("K2OZLQO3GY34eowmwGR4") + AppConfig.SessionToken + LiteralText.Decode01("MHNzPQ==") + AppConfig.HashSha1 (NewPasswordInput.text + AppConfig.BaseUrl) + LiteralText.Decode01("MA==") + Game.BuildRequestQuery() + LiteralText.Decode01("MG9sZD0=") + AppConfig.HashSha1 (AppConfig.Token + AppConfig.BaseUrl);
+		string link = AppConfig.ServerPrefix + LiteralText.Decode01("K2OZLQO3GY34eowmwGR4") + AppConfig.SessionToken + LiteralText.Decode01("MHNzPQ==") + AppConfig.HashSha1 (NewPasswordInput.text + AppConfig.BaseUrl) + LiteralText.Decode01("MA==") + Game.BuildRequestQuery() + LiteralText.Decode01("MG9sZD0=") + AppConfig.HashSha1 (AppConfig.Password + AppConfig.BaseUrl);
 		WWW www = new WWW (link);
 		yield return www;
 		Debug.Log (LiteralText.Decode01("YGVpbzog") + www.text);
@@ -62,8 +62,8 @@ public class PasswordChangePanel : MonoBehaviour {
 			string[] pieces = www.text.Trim ().Split (LiteralText.Decode01("ag==")[0]);
 			string retorno = pieces[0];
 			if(retorno == LiteralText.Decode01("WUtHUg==")){
-				AppConfig.Token = NewPasswordInput.text;
-				AppConfig.Platform = AppConfig.HashSha1 (AppConfig.Token + AppConfig.BaseUrl);
+				AppConfig.Password = NewPasswordInput.text;
+				AppConfig.PasswordHash = AppConfig.HashSha1 (AppConfig.Password + AppConfig.BaseUrl);
 				MessageText.text = LiteralText.Decode01("cyAiIiI4ODZ+fzc1MC4iLi0sKTQs");
 				yield return new WaitForSeconds (1);
 				Game.CurrentScreen = LiteralText.Decode01("dnh6Qj5APD4jNycjKyUv");

@@ -50,9 +50,9 @@ public class ResultsScreen2 : MonoBehaviour
 		this.FirstPrize.text = LocalizedText.GetCountWord(1);
 		this.SecondPrize.text = LocalizedText.GetCountWord(2);
 		this.ThirdPrize.text = LocalizedText.GetCountWord(3);
-		this.FirstWinner.text = LocalizedText.getWinners();
-		this.SecondWinner.text = LocalizedText.getWinners();
-		this.ThirdWinner.text = LocalizedText.getWinners();
+		this.FirstWinner.text = LocalizedText.GetWinnersText();
+		this.SecondWinner.text = LocalizedText.GetWinnersText();
+		this.ThirdWinner.text = LocalizedText.GetWinnersText();
 		this.FirstCode.text = LocalizedText.GetLocalizedText03()[0];
 		this.SecondCode.text = LocalizedText.GetLocalizedText03()[0];
 		this.ThirdCode.text = LocalizedText.GetLocalizedText03()[0];

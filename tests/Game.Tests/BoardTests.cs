@@ -42,7 +42,7 @@ public class BoardTests : SceneTest
 	{
 		BingoCard card = new BingoCard();
 		card.PlayerName = player;
-		card.Points = number;
+		card.CardNumber = number;
 		for (int i = 0; i < 15; i++)
 		{
 			card.Numbers[i] = i + 1;

@@ -9,7 +9,7 @@ public class DialogTests : SceneTest
 	{
 		BingoGame game = Get<BingoGame>();
 		PasswordChangePanel panel = Get<PasswordChangePanel>();
-		AppConfig.Token = "secret";
+		AppConfig.Password = "secret";
 		game.showSenha();
 
 		panel.CurrentPasswordInput.text = "wrong";
@@ -42,7 +42,7 @@ public class DialogTests : SceneTest
 	{
 		BingoGame game = Get<BingoGame>();
 		AppConfig.IsSessionReady = true;
-		game.PotValue = 100f;
+		game.Balance = 100f;
 		game.CardPrice = "2.5";
 		game.RoomName = "R12";
 		game.RoundStamp = "2026-12-13 20:00:00";

@@ -23,13 +23,13 @@ public class RoundTests : SceneTest
 	public void CardCompletesItsPrizePatterns()
 	{
 		BingoCard card = Card(1, 1, 2, 3, 99);
-		Assert.False(card.Column0Complete);
+		Assert.False(card.Row0HasFour);
 		Assert.Equal(0, card.GetBestGroup(-1));
 		Assert.Equal(new[] { "4", "5" }, card.GetUnmarkedInGroup(0));
 		Assert.Equal(3, card.GetScore(-1));
 
 		card.MarkNumber(4);
-		Assert.True(card.Column0Complete);
+		Assert.True(card.Row0HasFour);
 		Assert.False(card.Row0Complete);
 
 		card.MarkNumber(5);

@@ -11,8 +11,8 @@ public class StartTests : SceneTest
 
 		Assert.True(game.LoadingOverlay.activeSelf);
 		Assert.True(Logged("Coroutine 'UmFuZ3VhZ2U=' couldn't be started!"));
-		Assert.Equal(SystemInfo.deviceUniqueIdentifier, AppConfig.StatusText);
-		Assert.Equal(AppConfig.StatusText, Get<LoginPanel>().ServerLabel.text);
+		Assert.Equal(SystemInfo.deviceUniqueIdentifier, AppConfig.DeviceUniqueId);
+		Assert.Equal(AppConfig.DeviceUniqueId, Get<LoginPanel>().ServerLabel.text);
 		Assert.True(game.AutoPlayToggle.gameObject.activeSelf);
 		Assert.True(game.OptionsButton.gameObject.activeSelf);
 		Assert.False(game.PurchaseButton.gameObject.activeSelf);
@@ -35,7 +35,7 @@ public class StartTests : SceneTest
 		Assert.Equal("rev1", login.ResellerInput.text);
 		Assert.True(login.ResellerInput.gameObject.activeSelf);
 		Assert.True(Logged("IndexOutOfRangeException"));
-		Assert.Equal(AppConfig.StatusText, login.ServerLabel.text);
+		Assert.Equal(AppConfig.DeviceUniqueId, login.ServerLabel.text);
 	}
 
 	[Fact]
@@ -71,7 +71,7 @@ public class StartTests : SceneTest
 		}
 		Assert.Equal("DG9uc3VsdGE=", game.CurrentScreen);
 		ResultsScreen2 results = game.ResultsPanel.GetComponent<ResultsScreen2>();
-		Assert.Equal(LocalizedText.getWinners(), results.FirstWinner.text);
+		Assert.Equal(LocalizedText.GetWinnersText(), results.FirstWinner.text);
 		Assert.Equal(LocalizedText.GetCountWord(1), results.FirstPrize.text);
 		Assert.False(Logged("NullReferenceException"));
 

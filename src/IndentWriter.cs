@@ -8,7 +8,7 @@ internal class IndentWriter
 	{
 		this.options = options;
 		this.builder = new StringBuilder();
-		if (options.Strict)
+		if (options.PrettyPrint)
 		{
 			if (options.AllowNaN)
 			{
@@ -31,7 +31,7 @@ internal class IndentWriter
 	internal void WriteCharSpaced(char c, bool addSpace)
 	{
 		this.builder.Append(c);
-		if (addSpace && this.options.Strict)
+		if (addSpace && this.options.PrettyPrint)
 		{
 			this.builder.Append(' ');
 		}
@@ -45,7 +45,7 @@ internal class IndentWriter
 	internal void WriteCharPair(char first, char second)
 	{
 		this.builder.Append(first);
-		if (this.options.Strict)
+		if (this.options.PrettyPrint)
 		{
 			this.builder.Append(' ');
 		}
@@ -55,7 +55,7 @@ internal class IndentWriter
 	internal void WriteCharIndentAfter(char c, int indentChange)
 	{
 		this.builder.Append(c);
-		if (this.options.Strict)
+		if (this.options.PrettyPrint)
 		{
 			this.builder.Append(this.newLine);
 			this.indentLevel += indentChange;
@@ -68,7 +68,7 @@ internal class IndentWriter
 
 	internal void WriteIndentBeforeChar(int indentChange, char c)
 	{
-		if (this.options.Strict)
+		if (this.options.PrettyPrint)
 		{
 			this.builder.Append(this.newLine);
 			this.indentLevel += indentChange;
@@ -80,9 +80,9 @@ internal class IndentWriter
 		this.builder.Append(c);
 	}
 
-	internal bool IsSpaced()
+	internal bool EscapesSlashes()
 	{
-		return this.options.Indented;
+		return this.options.EscapeSlashes;
 	}
 
 	internal string ToText()

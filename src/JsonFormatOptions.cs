@@ -2,9 +2,9 @@ public class JsonFormatOptions
 {
 	public string Label = null;
 
-	public int Depth = 0;
+	public int StartIndex = 0;
 
 	public bool Visible = false;
 
-	public bool Compact = false;
+	public bool AllowTrailingText = false;
 }

@@ -42,7 +42,7 @@ public class JsonParseException : System.ArgumentException
 	{
 		if (host != null)
 		{
-			return FormatMessage(host.GetOption());
+			return FormatMessage(host.GetLabel());
 		}
 		return FormatMessage(null);
 	}

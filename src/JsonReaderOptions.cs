@@ -1,8 +1,8 @@
 public class JsonReaderOptions
 {
-	public bool Lenient = false;
+	public bool AllowNonStringKeys = false;
 
-	public bool Trim = false;
+	public bool RequireAllFields = false;
 
-	public bool Strip = false;
+	public bool RejectExtraKeys = false;
 }

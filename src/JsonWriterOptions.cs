@@ -7,13 +7,13 @@ public class JsonWriterOptions
 		Verbose
 	}
 
-	public bool Strict = false;
+	public bool PrettyPrint = false;
 
 	public bool AllowNaN = false;
 
 	public int IndentSize = 2;
 
-	public bool Indented = false;
+	public bool EscapeSlashes = false;
 
 	public JsonIndentMode Mode = JsonIndentMode.Default;
 }

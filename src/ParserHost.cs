@@ -11,7 +11,7 @@ internal class ParserHost
 			options = new JsonFormatOptions();
 		}
 		this.options = options;
-		this.reader = new CharReader(text, options.Depth, this);
+		this.reader = new CharReader(text, options.StartIndex, this);
 	}
 
 	internal CharReader GetReader()
@@ -73,12 +73,12 @@ internal class ParserHost
 		return number;
 	}
 
-	internal bool GetFlag()
+	internal bool AllowsTrailingText()
 	{
-		return this.options.Compact;
+		return this.options.AllowTrailingText;
 	}
 
-	internal string GetOption()
+	internal string GetLabel()
 	{
 		return this.options.Label;
 	}

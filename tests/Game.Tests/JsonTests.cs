@@ -37,7 +37,7 @@ public class JsonTests
 	[Fact]
 	public void ParsingFromAnOffsetReadsOnlyTheRest()
 	{
-		JsonFormatOptions options = new JsonFormatOptions { Depth = 2 };
+		JsonFormatOptions options = new JsonFormatOptions { StartIndex = 2 };
 
 		Assert.Equal(1, JSON.ParseWithOptions("x {\"a\":1}", options).GetInt("a"));
 		Assert.Equal("5", Assert.Throws<JsonParseException>(() => JSON.ParseWithOptions("{}   ", options)).Message);
@@ -99,7 +99,7 @@ public class JsonTests
 
 		Assert.Equal("{\"name\":\"a\\\"b\\\\c/\\u00e9\\t\",\"values\":[1,2.5],\"inner\":{\"n\":0}}", text);
 		Assert.Equal(json, JSON.Parse(text));
-		Assert.Contains("\\/", json.ToJsonString(new JsonWriterOptions { Indented = true }));
+		Assert.Contains("\\/", json.ToJsonString(new JsonWriterOptions { EscapeSlashes = true }));
 	}
 
 	[Fact]
@@ -144,6 +144,6 @@ public class JsonTests
 		Assert.Equal(2, back.prize.count);
 		Assert.Equal(new[] { 4, 9 }, JArray.FromObject(new[] { 4, 9 }).ToObject<int[]>());
 		Assert.Throws<ReflectionArgumentException>(() => JSON.Parse("{\"id\":3}").Deserialize<Round>());
-		Assert.Throws<ReflectionArgumentException>(() => JSON.Parse("{\"x\":1}").Deserialize<Round>(new JsonReaderOptions { Strip = true }));
+		Assert.Throws<ReflectionArgumentException>(() => JSON.Parse("{\"x\":1}").Deserialize<Round>(new JsonReaderOptions { RejectExtraKeys = true }));
 	}
 }

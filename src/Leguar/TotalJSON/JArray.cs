@@ -590,7 +590,7 @@ namespace Leguar.TotalJSON
 		{
 			return ToJsonString(new JsonWriterOptions
 			{
-				Strict = true
+				PrettyPrint = true
 			});
 		}
 
@@ -666,7 +666,7 @@ namespace Leguar.TotalJSON
 				throw global::JsonParseException.ErrorWithSettings(LiteralText.btz("") + length + LiteralText.btz(""), options);
 			}
 			JArray result = ReadArray(host, true);
-			if (!host.GetFlag())
+			if (!host.AllowsTrailingText())
 			{
 				char next;
 				global::CharReader reader = host.GetReader();

@@ -571,7 +571,7 @@ namespace Leguar.TotalJSON
 		public string ToPrettyString()
 		{
 			JsonWriterOptions options = new JsonWriterOptions();
-			options.Strict = true;
+			options.PrettyPrint = true;
 			return ToJsonString(options);
 		}
 
@@ -669,7 +669,7 @@ namespace Leguar.TotalJSON
 				else
 				{
 					JSON result = ReadObject(parser, true, false, false);
-					if (!parser.GetFlag())
+					if (!parser.AllowsTrailingText())
 					{
 						char extra;
 						CharReader reader = parser.GetReader();
@@ -678,7 +678,7 @@ namespace Leguar.TotalJSON
 							throw global::JsonParseException.ErrorWithLongContext(parser);
 						}
 					}
-					result.SetPath(parser.GetOption());
+					result.SetPath(parser.GetLabel());
 					return result;
 				}
 			}
@@ -718,14 +718,14 @@ namespace Leguar.TotalJSON
 		private static JSON[] ParseAll(string json, JsonFormatOptions settings)
 		{
 			ParserHost parser = new ParserHost(json, settings);
-			bool stopOnOther = parser.GetFlag();
+			bool stopOnOther = parser.AllowsTrailingText();
 			List <JSON>results = new List <JSON>();
 			while (true)
 			{
 				JSON item = ReadObject(parser, true, true, stopOnOther);
-				if (item != null && parser.GetOption() != null)
+				if (item != null && parser.GetLabel() != null)
 				{
-					item.SetPath(parser.GetOption() + LiteralText.bwb("eFs=") + results.Count + LiteralText.bwb("BQ=="));
+					item.SetPath(parser.GetLabel() + LiteralText.bwb("eFs=") + results.Count + LiteralText.bwb("BQ=="));
 				}
 				if (item == null)
 				{
@@ -846,7 +846,7 @@ namespace Leguar.TotalJSON
 			{
 				System.Type[] typeArguments = type.GetGenericArguments();
 				bool stringKeys = (typeArguments[0] == typeof (System.String) || typeArguments[0] == typeof (System.Object));
-				if (!options.Lenient && !stringKeys)
+				if (!options.AllowNonStringKeys && !stringKeys)
 				{
 					throw ReflectionArgumentException.CreateTypeMismatch(typeArguments[0],fieldName);
 				}
@@ -904,14 +904,14 @@ namespace Leguar.TotalJSON
 							}
 							else
 							{
-								if (options.Trim)
+								if (options.RequireAllFields)
 								{
 									throw ReflectionArgumentException.CreateFieldNotFound(name,type);
 								}
 							}
 						}
 					}
-					if (options.Strip && assigned < Count())
+					if (options.RejectExtraKeys && assigned < Count())
 					{
 						throw ReflectionArgumentException.CreateNotAllowed(type);
 					}

@@ -46,7 +46,7 @@ namespace Leguar.TotalJSON
 				{
 					case '"': builder.Append("\\\""); break;
 					case '\\': builder.Append("\\\\"); break;
-					case '/': builder.Append(writer.IsSpaced() ? "\\/" : "/"); break;
+					case '/': builder.Append(writer.EscapesSlashes() ? "\\/" : "/"); break;
 					case '\b': builder.Append("\\b"); break;
 					case '\f': builder.Append("\\f"); break;
 					case '\n': builder.Append("\\n"); break;

@@ -27,15 +27,15 @@ public class AudioPlayer : MonoBehaviour {
         SfxSource.clip = IntroClips[ZoneIndex];
         SfxSource.Play();
     }
-    public void PlayNumberClip(int arg) {
-        arg--;
-        if (arg < 0)
-            arg = 0;
-        if (arg > 4)
-            arg = 4;
-        arg += ZoneIndex * 5;
+    public void PlayNumberClip(int number) {
+        number--;
+        if (number < 0)
+            number = 0;
+        if (number > 4)
+            number = 4;
+        number += ZoneIndex * 5;
 
-        SfxSource.clip = NumberClips[arg];
+        SfxSource.clip = NumberClips[number];
         SfxSource.Play();
     }
 
@@ -64,22 +64,22 @@ public class AudioPlayer : MonoBehaviour {
         SfxSource.Play();
     }
 
-    public void PlayZoneClip(int num) {
-        if (num == -1) {
+    public void PlayZoneClip(int index) {
+        if (index == -1) {
             SfxSource.clip = StartupController.IntroClip;
-        } else if (num == -2) {
+        } else if (index == -2) {
             SfxSource.clip = StartupController.ClickClip;
         } else {
             if (ZoneIndex == 0) {
-                SfxSource.clip = Zone0Clips[num];
+                SfxSource.clip = Zone0Clips[index];
             }
 
             if (ZoneIndex == 1) {
-                SfxSource.clip = Zone1Clips[num];
+                SfxSource.clip = Zone1Clips[index];
             }
 
             if (ZoneIndex == 2) {
-                SfxSource.clip = Zone2Clips[num];
+                SfxSource.clip = Zone2Clips[index];
             }
         }
 

@@ -41,9 +41,9 @@ public class LoginPanel : MonoBehaviour {
 	
 	string nomeFantasia;
 	bool trataEnter = false;
-	string verAuxSocket;
+	string shownDeviceId;
 	private List<string> opcoesClube = new List<string>();
-	private List<string> opcoesDerefe = new List<string>();
+	private List<string> opcoesRevenda = new List<string>();
 	string servidorAnterior = string.Empty;
 	string clubeIdSalvo = string.Empty;
 
@@ -72,13 +72,13 @@ public class LoginPanel : MonoBehaviour {
 	public void showQrReader(int tipo){
 		
 		
-		this.QrReaderObject.GetComponent<ScanController>().RemoveScanCallback(new ScanController.ScanCallback(ParseQrCode));
-		this.QrReaderObject.GetComponent<ScanController>().RemoveScanCallback(new ScanController.ScanCallback(ApplyScannedCode));
+		this.QrReaderObject.GetComponent<ScanController>().RemoveScanCallback(ParseQrCode);
+		this.QrReaderObject.GetComponent<ScanController>().RemoveScanCallback(ApplyScannedCode);
 		
 		if(tipo==0){
-			this.QrReaderObject.GetComponent<ScanController>().AddScanCallback(new ScanController.ScanCallback(ParseQrCode));
+			this.QrReaderObject.GetComponent<ScanController>().AddScanCallback(ParseQrCode);
 		}else{
-			this.QrReaderObject.GetComponent<ScanController>().AddScanCallback(new ScanController.ScanCallback(ApplyScannedCode));
+			this.QrReaderObject.GetComponent<ScanController>().AddScanCallback(ApplyScannedCode);
 		}
 		
 		this.QrReaderObject.SetActive(true);
@@ -328,15 +328,15 @@ public class LoginPanel : MonoBehaviour {
 		}
 		
 		this.ServerLabel.text = AppConfig.DeviceUniqueId;
-		this.verAuxSocket = AppConfig.DeviceUniqueId;
+		this.shownDeviceId = AppConfig.DeviceUniqueId;
 	}
 	
 	void Update(){
 
 
-		if(this.verAuxSocket != AppConfig.DeviceUniqueId){
+		if(this.shownDeviceId != AppConfig.DeviceUniqueId){
 			this.ServerLabel.text = AppConfig.DeviceUniqueId;
-			this.verAuxSocket = AppConfig.DeviceUniqueId;
+			this.shownDeviceId = AppConfig.DeviceUniqueId;
 		}
 		
 		if(AppConfig.IsSessionReady && !trataEnter && this.QrPanel.activeInHierarchy){
@@ -351,15 +351,15 @@ public class LoginPanel : MonoBehaviour {
 		ClubDropdown.ClearOptions();
 		ResellerDropdown.ClearOptions();
 		opcoesClube.Clear();
-		opcoesDerefe.Clear();
+		opcoesRevenda.Clear();
 		
 		if(PlayerPrefs.HasKey(LiteralText.bir(""))){
 			int qtRevendas = PlayerPrefs.GetInt(LiteralText.bir(""), -1);
 			if(qtRevendas > 0){
 				for(int i = 0; i < qtRevendas; i++){
-					opcoesDerefe.Add(PlayerPrefs.GetString(LiteralText.bir("")+i.ToString()));
+					opcoesRevenda.Add(PlayerPrefs.GetString(LiteralText.bir("")+i.ToString()));
 				}
-				ResellerDropdown.AddOptions(opcoesDerefe);
+				ResellerDropdown.AddOptions(opcoesRevenda);
 			}
 		}
 		
@@ -384,11 +384,11 @@ public class LoginPanel : MonoBehaviour {
 			}
 		}
 		
-		if(!opcoesDerefe.Contains(revenda)){
-			opcoesDerefe.Add(revenda);
-			PlayerPrefs.SetInt(LiteralText.bis(""), opcoesDerefe.Count);
-			for(int i = 0; i < opcoesDerefe.Count; i++){
-				PlayerPrefs.SetString(LiteralText.bis("")+i.ToString(), opcoesDerefe[i]);
+		if(!opcoesRevenda.Contains(revenda)){
+			opcoesRevenda.Add(revenda);
+			PlayerPrefs.SetInt(LiteralText.bis(""), opcoesRevenda.Count);
+			for(int i = 0; i < opcoesRevenda.Count; i++){
+				PlayerPrefs.SetString(LiteralText.bis("")+i.ToString(), opcoesRevenda[i]);
 			}
 		}
 	}

@@ -115,7 +115,7 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
             PrevButton.GetComponent<Button>().interactable = currentPage > 0;
         }
         if (PageSlider) {
-            PageSlider.value = (float)currentPage;
+            PageSlider.value = currentPage;
         }
     }
 
@@ -167,18 +167,18 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
         }
     }
 
-    void JumpTo(int b) {
-        b = Mathf.Clamp(b, 0, pageCount - 1);
-        container.anchoredPosition = pagePositions[b];
+    void JumpTo(int page) {
+        page = Mathf.Clamp(page, 0, pageCount - 1);
+        container.anchoredPosition = pagePositions[page];
 
-        currentPage = b;
+        currentPage = page;
     }
 
-    void JumpToBt(int b) {
-        b = Mathf.Clamp(b, 0, pageCount - 1);
-        lerpTarget = pagePositions[b];
+    void LerpTo(int page) {
+        page = Mathf.Clamp(page, 0, pageCount - 1);
+        lerpTarget = pagePositions[page];
         lerping = true;
-        currentPage = b;
+        currentPage = page;
     }
 
     void SetupPageDots() {
@@ -204,8 +204,8 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
         }
     }
 
-    void SelectPageDot(int b) {
-        if (previousPageSelectionIndex == b) {
+    void SelectPageDot(int page) {
+        if (previousPageSelectionIndex == page) {
             return;
         }
         if (previousPageSelectionIndex >= 0) {
@@ -213,34 +213,34 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
             pageSelectionImages[previousPageSelectionIndex].SetNativeSize();
         }
 
-        pageSelectionImages[b].sprite = SelectedSprite;
-        pageSelectionImages[b].SetNativeSize();
+        pageSelectionImages[page].sprite = SelectedSprite;
+        pageSelectionImages[page].SetNativeSize();
 
-        previousPageSelectionIndex = b;
+        previousPageSelectionIndex = page;
     }
 
-    public void GoToPage(int b) {
-        if (b < pageCount) {
+    public void GoToPage(int page) {
+        if (page < pageCount) {
             LerpSpeed = 10;
-            JumpToBt(b);
+            LerpTo(page);
         }
     }
 
-    public void OnSliderChanged(float a) {
-        int b = (int)a;
-        if (a < pageCount) {
+    public void OnSliderChanged(float value) {
+        int page = (int)value;
+        if (value < pageCount) {
             LerpSpeed = 10;
-            JumpToBt(b);
+            LerpTo(page);
         }
     }
 
     void PageRight() {
         LerpSpeed = 10;
-        JumpToBt(currentPage + 1);
+        LerpTo(currentPage + 1);
     }
 
     void PageLeft() {
-        JumpToBt(currentPage - 1);
+        LerpTo(currentPage - 1);
     }
 
     int CalculateClosestPage() {
@@ -277,7 +277,7 @@ public class PageScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandler, I
                 PageLeft();
             }
         } else {
-            JumpToBt(CalculateClosestPage());
+            LerpTo(CalculateClosestPage());
         }
         dragging = false;
     }

@@ -26,19 +26,19 @@ public class PinPanel : MonoBehaviour {
 		this.gameObject.SetActive(false);
 	}
 
-	int numberCal = 0;
+	int selectedInput = 0;
 
 	void OnEnable(){
 
-		numberCal = 0;
+		selectedInput = 0;
 
-        KeypadInput.AddListener(new KeypadInput.ConfirmHandler(OnDigitEntered));
+        KeypadInput.AddListener(OnDigitEntered);
 
 
 	}
 	
 	public void SelectInput(int number){
-		numberCal = number;
+		selectedInput = number;
 		
 		if(!ConfirmPanel.activeSelf){
 			ConfirmPanel.SetActive(true);
@@ -47,9 +47,9 @@ public class PinPanel : MonoBehaviour {
 
 	public void OnDigitEntered(string result, int tipo){
 		if(tipo == 1){
-			CodeInputs[numberCal].text = result;
+			CodeInputs[selectedInput].text = result;
 		}else{
-			CodeInputs[numberCal].text = string.Empty;
+			CodeInputs[selectedInput].text = string.Empty;
 		}
 	}
 

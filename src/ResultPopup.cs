@@ -22,25 +22,25 @@ public class ResultPopup : MonoBehaviour {
     [System.NonSerialized]
     public int Score = 0;
 
-    int cur;
+    int secondsLeft;
     bool viewError = false;
     int MaxWait = 60;
 
-    public void SetTexts(string p1, string p2, string p3, string p4, string p5, string p6) {
-        IdText.text = p1;
-        PriceText.text = p2;
-        DetailText.text = p3;
-        NoteText.text = p4;
-        StatusText.text = p5;
-        ExtraText.text = p6;
+    public void SetTexts(string round, string firstPrize, string secondPrize, string thirdPrize, string total, string drawLimit) {
+        IdText.text = round;
+        PriceText.text = firstPrize;
+        DetailText.text = secondPrize;
+        NoteText.text = thirdPrize;
+        StatusText.text = total;
+        ExtraText.text = drawLimit;
     }
 
-    public void UpdateCounts(int finFirst, int fin2nd, int esperar) {
-        int finMoney = finFirst + fin2nd + esperar;
-        cur = esperar;
+    public void UpdateCounts(int hours, int minutes, int seconds) {
+        int total = hours + minutes + seconds;
+        secondsLeft = seconds;
 
-        if (finMoney > 0) {
-            CounterText.text = finFirst.ToString(LiteralText.bkk("hDA=")) + LiteralText.bkk("jg==") + fin2nd.ToString(LiteralText.bkk("hDA=")) + LiteralText.bkk("jg==") + esperar.ToString(LiteralText.bkk("hDA="));
+        if (total > 0) {
+            CounterText.text = hours.ToString(LiteralText.bkk("hDA=")) + LiteralText.bkk("jg==") + minutes.ToString(LiteralText.bkk("hDA=")) + LiteralText.bkk("jg==") + seconds.ToString(LiteralText.bkk("hDA="));
             viewError = false;
         } else {
             CounterText.text = LocalizedText.GetLocalizedText74();
@@ -56,7 +56,7 @@ public class ResultPopup : MonoBehaviour {
             }
         }
 
-        somWait();
+        UpdateTimerFill();
     }
 
     public void onEnd() {
@@ -114,10 +114,8 @@ public class ResultPopup : MonoBehaviour {
         CounterText.enabled = !CounterText.enabled;
     }
 
-    void somWait() {
-        float fill = (float)cur / (float)MaxWait;
-
-        TimerFill.fillAmount = fill;
+    void UpdateTimerFill() {
+        TimerFill.fillAmount = (float)secondsLeft / MaxWait;
     }
 
     void Start () {

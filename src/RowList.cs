@@ -11,26 +11,26 @@ public class RowList : MonoBehaviour {
         }
     }
 
-    public void ShowItems(RowData[] jsonFeli, int payStep) {
-        int cont = 0;
+    public void ShowItems(RowData[] items, int stage) {
+        int index = 0;
 
         for (int i = 0; i < Rows.Length; i++) {
             Rows[i].gameObject.SetActive(false);
         }
 
-        foreach (RowData ob in jsonFeli) {
-            Rows[cont].TitleText.text = ob.Title.ToUpper();
+        foreach (RowData item in items) {
+            Rows[index].TitleText.text = item.Title.ToUpper();
 
-            Rows[cont].SetCells(ob.Values, payStep);
+            Rows[index].SetCells(item.Values, stage);
 
 
-            if (payStep < 1) {
-                Rows[cont].SetBadge(ob.Badge);
+            if (stage < 1) {
+                Rows[index].SetBadge(item.Badge);
             }
 
-            Rows[cont].gameObject.SetActive(true);
+            Rows[index].gameObject.SetActive(true);
 
-            cont++;
+            index++;
         }
     }
 

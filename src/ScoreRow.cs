@@ -5,7 +5,7 @@ public class ScoreRow : MonoBehaviour {
     public Text TitleText;
     public LabelColorizer[] Cells;
 
-    public void SetCells(string[] values, int payStep) {
+    public void SetCells(string[] values, int stage) {
         for (int i = 0; i < 5; i++) {
             Cells[i].gameObject.SetActive(false);
         }
@@ -14,7 +14,7 @@ public class ScoreRow : MonoBehaviour {
             Cells[0].Label.text = "";
             Cells[0].Marker.color = Color.green;
             Cells[0].gameObject.SetActive(true);
-            startEffect = 1;
+            blinkCount = 1;
             return;
         }
 
@@ -25,11 +25,11 @@ public class ScoreRow : MonoBehaviour {
             Cells[i].Marker.color = Color.white;
         }
 
-        SomText = values.Length;
-        if (payStep > -1) {
+        valueCount = values.Length;
+        if (stage > -1) {
             if (values.Length == 1) {
                 CancelInvoke(LiteralText.bkq(""));
-                startEffect = 1;
+                blinkCount = 1;
                 InvokeRepeating(LiteralText.bkq(""), 0.3f, 0.3f);
             } else {
                 CancelInvoke(LiteralText.bkq(""));
@@ -39,7 +39,7 @@ public class ScoreRow : MonoBehaviour {
         } else {
             if (values.Length == 2) {
                 CancelInvoke(LiteralText.bkq(""));
-                startEffect = 2;
+                blinkCount = 2;
                 InvokeRepeating(LiteralText.bkq(""), 0.3f, 0.3f);
             } else {
                 CancelInvoke(LiteralText.bkq(""));
@@ -50,7 +50,7 @@ public class ScoreRow : MonoBehaviour {
     }
 
     void piscar() {
-        if (startEffect == 1) {
+        if (blinkCount == 1) {
             Cells[0].gameObject.SetActive(!Cells[0].gameObject.activeSelf);
         } else {
             Cells[0].gameObject.SetActive(!Cells[0].gameObject.activeSelf);
@@ -58,19 +58,19 @@ public class ScoreRow : MonoBehaviour {
         }
     }
 
-    string[] resN = new string[]{ LiteralText.bkp("oFU="), LiteralText.bkp("sEU="), LiteralText.bkp("uk4=") };
-    int SomText = 4;
-    int startEffect = 2;
+    string[] badgeLabels = new string[]{ LiteralText.bkp("oFU="), LiteralText.bkp("sEU="), LiteralText.bkp("uk4=") };
+    int valueCount = 4;
+    int blinkCount = 2;
 
-    public void SetBadge(int onError) {
-        if (SomText>4)
-            SomText = 4;
-        if (onError == 255) {
-            Cells[SomText].gameObject.SetActive(false);
+    public void SetBadge(int badge) {
+        if (valueCount>4)
+            valueCount = 4;
+        if (badge == 255) {
+            Cells[valueCount].gameObject.SetActive(false);
             return;
         }
-        Cells[SomText].Label.text = resN[onError];
-        Cells[SomText].gameObject.SetActive(true);
+        Cells[valueCount].Label.text = badgeLabels[badge];
+        Cells[valueCount].gameObject.SetActive(true);
     }
 
     void Start () {

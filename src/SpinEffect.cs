@@ -7,10 +7,10 @@ public class SpinEffect : MonoBehaviour {
 
 	void OnEnable(){
 		transform.eulerAngles = new Vector3 (0f, 0f, 0f);
-		StartCoroutine(spr ());
+		StartCoroutine(SpinIn ());
 	}
 
-	IEnumerator spr(){
+	IEnumerator SpinIn(){
 		float z = 0;
 		while (z < 1.1f) {
 			z += 0.1f;

@@ -29,7 +29,7 @@ public class WinnerBoard : MonoBehaviour
 			this.SecondValues[i].text = string.Empty;
 			this.ThirdValues[i].text = string.Empty;
 		}
-		int num = 0;
+		int row = 0;
 		this.entries.Sort((WinnerEntry a, WinnerEntry b) => b.GetName().CompareTo(a.GetName()));
 		this.firstIndices = new int[12];
 		this.secondIndices = new int[12];
@@ -38,35 +38,35 @@ public class WinnerBoard : MonoBehaviour
 		{
 			foreach (WinnerEntry entry in this.entries)
 			{
-				this.Names[num].text = entry.GetName();
-				this.DataLabels[num].text = entry.data;
-				this.Subtitles[num].text = entry.GetSubtitle();
-				this.FirstLabels[num].text = entry.GetFirstRows()[0][1];
-				this.SecondLabels[num].text = entry.GetSecondRows()[0][1];
-				this.ThirdLabels[num].text = entry.GetThirdRows()[0][1];
-				this.FirstValues[num].text = entry.GetFirstRows()[0][0];
-				this.SecondValues[num].text = entry.GetSecondRows()[0][0];
-				this.ThirdValues[num].text = entry.GetThirdRows()[0][0];
-				this.firstIndices[num] = 0;
-				this.secondIndices[num] = 0;
-				this.thirdIndices[num] = 0;
-				num++;
+				this.Names[row].text = entry.GetName();
+				this.DataLabels[row].text = entry.data;
+				this.Subtitles[row].text = entry.GetSubtitle();
+				this.FirstLabels[row].text = entry.GetFirstRows()[0][1];
+				this.SecondLabels[row].text = entry.GetSecondRows()[0][1];
+				this.ThirdLabels[row].text = entry.GetThirdRows()[0][1];
+				this.FirstValues[row].text = entry.GetFirstRows()[0][0];
+				this.SecondValues[row].text = entry.GetSecondRows()[0][0];
+				this.ThirdValues[row].text = entry.GetThirdRows()[0][0];
+				this.firstIndices[row] = 0;
+				this.secondIndices[row] = 0;
+				this.thirdIndices[row] = 0;
+				row++;
 			}
 		}
 		else
 		{
 			for (int j = 0; j < this.Names.Length; j++)
 			{
-				WinnerEntry entry2 = this.entries[j];
-				this.Names[j].text = entry2.GetName();
-				this.DataLabels[j].text = entry2.data;
-				this.Subtitles[j].text = entry2.GetSubtitle();
-				this.FirstLabels[j].text = entry2.GetFirstRows()[0][1];
-				this.SecondLabels[j].text = entry2.GetSecondRows()[0][1];
-				this.ThirdLabels[j].text = entry2.GetThirdRows()[0][1];
-				this.FirstValues[j].text = entry2.GetFirstRows()[0][0];
-				this.SecondValues[j].text = entry2.GetSecondRows()[0][0];
-				this.ThirdValues[j].text = entry2.GetThirdRows()[0][0];
+				WinnerEntry entry = this.entries[j];
+				this.Names[j].text = entry.GetName();
+				this.DataLabels[j].text = entry.data;
+				this.Subtitles[j].text = entry.GetSubtitle();
+				this.FirstLabels[j].text = entry.GetFirstRows()[0][1];
+				this.SecondLabels[j].text = entry.GetSecondRows()[0][1];
+				this.ThirdLabels[j].text = entry.GetThirdRows()[0][1];
+				this.FirstValues[j].text = entry.GetFirstRows()[0][0];
+				this.SecondValues[j].text = entry.GetSecondRows()[0][0];
+				this.ThirdValues[j].text = entry.GetThirdRows()[0][0];
 				this.firstIndices[j] = 0;
 				this.secondIndices[j] = 0;
 				this.thirdIndices[j] = 0;
@@ -77,49 +77,49 @@ public class WinnerBoard : MonoBehaviour
 
 	private void proximoGanhador()
 	{
-		int num = 0;
+		int row = 0;
 		if (this.entries.Count < this.Names.Length)
 		{
 			foreach (WinnerEntry entry in this.entries)
 			{
-				if (this.firstIndices[num] + 1 < entry.GetFirstRows().Count)
+				if (this.firstIndices[row] + 1 < entry.GetFirstRows().Count)
 				{
-					this.firstIndices[num]++;
+					this.firstIndices[row]++;
 				}
 				else
 				{
-					this.firstIndices[num] = 0;
+					this.firstIndices[row] = 0;
 				}
-				if (this.secondIndices[num] + 1 < entry.GetSecondRows().Count)
+				if (this.secondIndices[row] + 1 < entry.GetSecondRows().Count)
 				{
-					this.secondIndices[num]++;
+					this.secondIndices[row]++;
 				}
 				else
 				{
-					this.secondIndices[num] = 0;
+					this.secondIndices[row] = 0;
 				}
-				if (this.thirdIndices[num] + 1 < entry.GetThirdRows().Count)
+				if (this.thirdIndices[row] + 1 < entry.GetThirdRows().Count)
 				{
-					this.thirdIndices[num]++;
+					this.thirdIndices[row]++;
 				}
 				else
 				{
-					this.thirdIndices[num] = 0;
+					this.thirdIndices[row] = 0;
 				}
-				this.FirstLabels[num].text = entry.GetFirstRows()[this.firstIndices[num]][1];
-				this.SecondLabels[num].text = entry.GetSecondRows()[this.secondIndices[num]][1];
-				this.ThirdLabels[num].text = entry.GetThirdRows()[this.thirdIndices[num]][1];
-				this.FirstValues[num].text = entry.GetFirstRows()[this.firstIndices[num]][0];
-				this.SecondValues[num].text = entry.GetSecondRows()[this.secondIndices[num]][0];
-				this.ThirdValues[num].text = entry.GetThirdRows()[this.thirdIndices[num]][0];
-				num++;
+				this.FirstLabels[row].text = entry.GetFirstRows()[this.firstIndices[row]][1];
+				this.SecondLabels[row].text = entry.GetSecondRows()[this.secondIndices[row]][1];
+				this.ThirdLabels[row].text = entry.GetThirdRows()[this.thirdIndices[row]][1];
+				this.FirstValues[row].text = entry.GetFirstRows()[this.firstIndices[row]][0];
+				this.SecondValues[row].text = entry.GetSecondRows()[this.secondIndices[row]][0];
+				this.ThirdValues[row].text = entry.GetThirdRows()[this.thirdIndices[row]][0];
+				row++;
 			}
 			return;
 		}
 		for (int i = 0; i < this.Names.Length; i++)
 		{
-			WinnerEntry entry2 = this.entries[i];
-			if (this.firstIndices[i] + 1 < entry2.GetFirstRows().Count)
+			WinnerEntry entry = this.entries[i];
+			if (this.firstIndices[i] + 1 < entry.GetFirstRows().Count)
 			{
 				this.firstIndices[i]++;
 			}
@@ -127,7 +127,7 @@ public class WinnerBoard : MonoBehaviour
 			{
 				this.firstIndices[i] = 0;
 			}
-			if (this.secondIndices[i] + 1 < entry2.GetSecondRows().Count)
+			if (this.secondIndices[i] + 1 < entry.GetSecondRows().Count)
 			{
 				this.secondIndices[i]++;
 			}
@@ -135,7 +135,7 @@ public class WinnerBoard : MonoBehaviour
 			{
 				this.secondIndices[i] = 0;
 			}
-			if (this.thirdIndices[i] + 1 < entry2.GetThirdRows().Count)
+			if (this.thirdIndices[i] + 1 < entry.GetThirdRows().Count)
 			{
 				this.thirdIndices[i]++;
 			}
@@ -143,12 +143,12 @@ public class WinnerBoard : MonoBehaviour
 			{
 				this.thirdIndices[i] = 0;
 			}
-			this.FirstLabels[i].text = entry2.GetFirstRows()[this.firstIndices[i]][1];
-			this.SecondLabels[i].text = entry2.GetSecondRows()[this.secondIndices[i]][1];
-			this.ThirdLabels[i].text = entry2.GetThirdRows()[this.thirdIndices[i]][1];
-			this.FirstValues[i].text = entry2.GetFirstRows()[this.firstIndices[i]][0];
-			this.SecondValues[i].text = entry2.GetSecondRows()[this.secondIndices[i]][0];
-			this.ThirdValues[i].text = entry2.GetThirdRows()[this.thirdIndices[i]][0];
+			this.FirstLabels[i].text = entry.GetFirstRows()[this.firstIndices[i]][1];
+			this.SecondLabels[i].text = entry.GetSecondRows()[this.secondIndices[i]][1];
+			this.ThirdLabels[i].text = entry.GetThirdRows()[this.thirdIndices[i]][1];
+			this.FirstValues[i].text = entry.GetFirstRows()[this.firstIndices[i]][0];
+			this.SecondValues[i].text = entry.GetSecondRows()[this.secondIndices[i]][0];
+			this.ThirdValues[i].text = entry.GetThirdRows()[this.thirdIndices[i]][0];
 		}
 	}
 

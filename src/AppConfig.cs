@@ -71,11 +71,10 @@ public class AppConfig : MonoBehaviour {
 	public static string HashSha1(string input)
 	{
 		string resultHash = string.Empty;
-		string valor = input;
 		// encode string
 	
 		ASCIIEncoding encoding = new ASCIIEncoding();
-		byte[] btInput = encoding.GetBytes(valor);
+		byte[] btInput = encoding.GetBytes(input);
 		
 		// hash string
 		using SHA1CryptoServiceProvider cryptoTransformSHA1 = new SHA1CryptoServiceProvider();

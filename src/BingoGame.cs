@@ -547,7 +547,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		try
 		{
-			float num2 = float.Parse(this.CardPrice) * (float)this.myCards.Count;
+			float num2 = float.Parse(this.CardPrice) * this.myCards.Count;
 			this.PrizeTotalText.text = this.FormatMoney(num2);
 			this.PrizeTotalText.color = Color.yellow;
 			this.WonText.color = Color.yellow;
@@ -606,7 +606,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			card2.MarkNumber(number);
 		}
-		this.myCards.Sort(new Comparison<BingoCard>(this.CompareCards));
+		this.myCards.Sort(this.CompareCards);
 		this.allCards = (from card in this.allCards
 		orderby card.GetScore(this.prizeStage) descending, card.Prize descending
 		select card).ToList<BingoCard>();
@@ -746,7 +746,7 @@ public partial class BingoGame : MonoBehaviour
 		int count = this.winningCards.Count;
 		if (stage == 0)
 		{
-			num = this.firstPrizeValue / (float)count;
+			num = this.firstPrizeValue / count;
 			this.Announcer.PlayTapClip();
 			if (this.fantasia.IsOn)
 			{
@@ -759,7 +759,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (stage == 1)
 		{
-			num = this.secondPrizeValue / (float)count;
+			num = this.secondPrizeValue / count;
 			this.Announcer.PlaySwipeClip();
 			if (this.fantasia.IsOn)
 			{
@@ -772,7 +772,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (stage == 2)
 		{
-			num = this.thirdPrizeValue / (float)count;
+			num = this.thirdPrizeValue / count;
 			this.Announcer.PlayFeedbackClip();
 			if (this.fantasia.IsOn)
 			{
@@ -785,7 +785,7 @@ public partial class BingoGame : MonoBehaviour
 		}
 		if (stage == 3)
 		{
-			num = (this.thirdPrizeValue + this.accumulatedValue) / (float)count;
+			num = (this.thirdPrizeValue + this.accumulatedValue) / count;
 			this.Announcer.PlayBonusClip();
 			if (this.fantasia.IsOn)
 			{
@@ -800,8 +800,7 @@ public partial class BingoGame : MonoBehaviour
 		{
 			if (count > 1)
 			{
-				string str = text;
-				text = str + LiteralText.bgi("tsO3") + count.ToString() + LiteralText.bgi("tw==");
+				text += LiteralText.bgi("tsO3") + count.ToString() + LiteralText.bgi("tw==");
 			}
 			this.ResultTable.SelectedName = text;
 		}
@@ -861,7 +860,7 @@ public partial class BingoGame : MonoBehaviour
 		float num3 = 23f;
 		if (array.Length > 9)
 		{
-			num3 += 3f * (float)array.Length;
+			num3 += 3f * array.Length;
 		}
 		this.ShowWinnerResult(array, stage, num3);
 	}
@@ -1265,8 +1264,7 @@ public partial class BingoGame : MonoBehaviour
 				this.DeferredRows.Clear();
 				if (array[12].Length > 0)
 				{
-					string obj = array[12].ToString();
-					string[] array3 = obj.Split(new char[]
+					string[] array3 = array[12].Split(new char[]
 					{
 						LiteralText.bfp("ow==")[0]
 					});
@@ -1481,8 +1479,7 @@ public partial class BingoGame : MonoBehaviour
 				if (array[2].Length > 0)
 				{
 					Debug.Log(LiteralText.bfp(""));
-					string obj2 = array[2].ToString();
-					string[] array6 = obj2.Split(new char[]
+					string[] array6 = array[2].Split(new char[]
 					{
 						LiteralText.bfp("ow==")[0]
 					});
@@ -1506,7 +1503,7 @@ public partial class BingoGame : MonoBehaviour
 						this.AutoMarkPanel.GetComponent<AutoMarker>().Show(true);
 					}
 				}
-				if (array.Count<string>() > 5)
+				if (array.Length > 5)
 				{
 					float num3 = 0f;
 					if (float.TryParse(array[5], out num3))
@@ -2271,8 +2268,8 @@ public partial class BingoGame : MonoBehaviour
 				TimeSpan timeSpan = ticketTime - this.clockTime;
 				if (timeSpan.TotalSeconds < 0.0)
 				{
-					this.Network.RemoveListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
-					this.Network.AddListener(new NetworkClient.NetworkCallback(this.OnRoomConfirm));
+					this.Network.RemoveListener(this.OnRoomConfirm);
+					this.Network.AddListener(this.OnRoomConfirm);
 					this.Network.Ask(LocalizedText.GetLocalizedText59().Replace(LiteralText.bfs("OnI="), round), round, email);
 				}
 				else
@@ -2631,8 +2628,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private int SecondsBetween(DateTime a, DateTime b)
 	{
-		TimeSpan timeSpan = a - b;
-		return (int)timeSpan.TotalSeconds;
+		return (int)(a - b).TotalSeconds;
 	}
 
 	private void StartRound()
@@ -3666,27 +3662,23 @@ public partial class BingoGame : MonoBehaviour
 
 	public string FormatDate(int format, DateTime date)
 	{
-		int day = date.Day;
-		string text = day.ToString(LiteralText.bhu("XjA="));
-		int month = date.Month;
-		string text2 = month.ToString(LiteralText.bhu("XjA="));
-		int year = date.Year;
-		string text3 = year.ToString();
-		int hour = date.Hour;
-		string text4 = hour.ToString();
-		string text5 = date.Minute.ToString();
+		string day = date.Day.ToString(LiteralText.bhu("XjA="));
+		string month = date.Month.ToString(LiteralText.bhu("XjA="));
+		string year = date.Year.ToString();
+		string hour = date.Hour.ToString();
+		string minute = date.Minute.ToString();
 		string result = string.Empty;
 		if (format == 1)
 		{
-			result = text + LiteralText.bhu("QQ==") + text2 + LiteralText.bhu("QQ==") + text3;
+			result = day + LiteralText.bhu("QQ==") + month + LiteralText.bhu("QQ==") + year;
 		}
 		if (format == 2)
 		{
-			result = text3 + LiteralText.bhu("Qw==") + text2 + LiteralText.bhu("Qw==") + text;
+			result = year + LiteralText.bhu("Qw==") + month + LiteralText.bhu("Qw==") + day;
 		}
 		if (format == 3)
 		{
-			result = LiteralText.bhu("Tg==") + text4 + LiteralText.bhu("VA==") + text5;
+			result = LiteralText.bhu("Tg==") + hour + LiteralText.bhu("VA==") + minute;
 		}
 		return result;
 	}

@@ -15,10 +15,9 @@ internal class CharReader
 
 	internal bool HasNonWhitespaceLeft()
 	{
-		string text = this.text;
-		for (int i = this.position; i < text.Length; i++)
+		for (int i = this.position; i < this.length; i++)
 		{
-			if (!this.IsWhitespace(text[i]))
+			if (!this.IsWhitespace(this.text[i]))
 			{
 				return true;
 			}
@@ -80,10 +79,9 @@ internal class CharReader
 
 	internal bool MatchesText(string expected)
 	{
-		string text = expected;
-		for (int i = 0; i < text.Length; i++)
+		for (int i = 0; i < expected.Length; i++)
 		{
-			if (this.ReadChar() != text[i])
+			if (this.ReadChar() != expected[i])
 			{
 				return false;
 			}

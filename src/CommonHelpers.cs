@@ -116,27 +116,27 @@ internal class CommonHelpers
 
 	internal static string TrimStackTrace(string stackTrace)
 	{
-		string text = stackTrace;
-		bool flag = true;
+		string rest = stackTrace;
+		bool singleLine = true;
 		for (;;)
 		{
-			int num = CommonHelpers.IndexOfNewLine(text);
-			if (num <= 0)
+			int newLine = CommonHelpers.IndexOfNewLine(rest);
+			if (newLine <= 0)
 			{
 				break;
 			}
-			flag = false;
-			if (!CommonHelpers.IsLibraryFrame(text.Substring(0, num)))
+			singleLine = false;
+			if (!CommonHelpers.IsLibraryFrame(rest.Substring(0, newLine)))
 			{
-				return text;
+				return rest;
 			}
-			text = text.Substring(num + 1);
+			rest = rest.Substring(newLine + 1);
 		}
-		if (flag)
+		if (singleLine)
 		{
 			return stackTrace;
 		}
-		return text;
+		return rest;
 	}
 
 	private static int IndexOfNewLine(string text)
@@ -146,17 +146,17 @@ internal class CommonHelpers
 
 	private static bool IsLibraryFrame(string line)
 	{
-		int num = line.IndexOf(LiteralText.bru(""));
-		if (num < 0)
+		int markerIndex = line.IndexOf(LiteralText.bru(""));
+		if (markerIndex < 0)
 		{
 			return false;
 		}
-		int num2 = line.IndexOf('(');
-		if (num2 > 0 && num2 < num)
+		int parenIndex = line.IndexOf('(');
+		if (parenIndex > 0 && parenIndex < markerIndex)
 		{
 			return false;
 		}
-		int num3 = line.IndexOf('<');
-		return num3 <= 0 || num3 >= num;
+		int angleIndex = line.IndexOf('<');
+		return angleIndex <= 0 || angleIndex >= markerIndex;
 	}
 }

@@ -26,26 +26,23 @@ public class ResultsScreen2 : MonoBehaviour
 		this.Time.text = LocalizedText.GetLocalizedText95();
 		this.Location.text = LocalizedText.GetLocalizedText02();
 		this.Title.text = LocalizedText.GetLocalizedText49();
-		string text = this.Config.FirstPrizeName.Replace(LiteralText.brl("EcK6IA=="), string.Empty);
-		string text2 = this.Config.SecondPrizeName.Replace(LiteralText.brl("EsK6IA=="), string.Empty);
-		string text3 = this.Config.ThirdPrizeName.Replace(LiteralText.brl("E8K6IA=="), string.Empty);
+		string firstName = this.Config.FirstPrizeName.Replace(LiteralText.brl("EcK6IA=="), string.Empty);
+		string secondName = this.Config.SecondPrizeName.Replace(LiteralText.brl("EsK6IA=="), string.Empty);
+		string thirdName = this.Config.ThirdPrizeName.Replace(LiteralText.brl("E8K6IA=="), string.Empty);
 		this.Lines[0].text = string.Empty;
-		foreach (char c in text)
+		foreach (char c in firstName)
 		{
-			Text text4 = this.Lines[0];
-			text4.text = text4.text + c + LiteralText.brl("Kg==");
+			this.Lines[0].text += c + LiteralText.brl("Kg==");
 		}
 		this.Lines[1].text = string.Empty;
-		foreach (char c2 in text2)
+		foreach (char c2 in secondName)
 		{
-			Text text5 = this.Lines[1];
-			text5.text = text5.text + c2 + LiteralText.brl("Kg==");
+			this.Lines[1].text += c2 + LiteralText.brl("Kg==");
 		}
 		this.Lines[2].text = string.Empty;
-		foreach (char c3 in text3)
+		foreach (char c3 in thirdName)
 		{
-			Text text6 = this.Lines[2];
-			text6.text = text6.text + c3 + LiteralText.brl("Kg==");
+			this.Lines[2].text += c3 + LiteralText.brl("Kg==");
 		}
 		this.FirstPrize.text = LocalizedText.GetCountWord(1);
 		this.SecondPrize.text = LocalizedText.GetCountWord(2);

@@ -391,14 +391,14 @@ namespace Leguar.TotalJSON
 		internal static JNumber ReadNumber(ParserHost host, char first)
 		{
 			CharReader reader = host.GetReader();
-			int num = reader.GetPosition() - 1;
-			bool flag = ScanNumber(reader, first);
-			if (!flag)
+			int start = reader.GetPosition() - 1;
+			bool valid = ScanNumber(reader, first);
+			if (!valid)
 			{
-				throw JsonParseException.ErrorWithReaderContext(LiteralText.buy("") + reader.SliceFrom(num) + LiteralText.buy("jw=="), host);
+				throw JsonParseException.ErrorWithReaderContext(LiteralText.buy("") + reader.SliceFrom(start) + LiteralText.buy("jw=="), host);
 			}
 			reader.Rewind();
-			string text = reader.SliceFrom(num);
+			string text = reader.SliceFrom(start);
 			return new JNumber(text, host);
 		}
 
@@ -408,13 +408,13 @@ namespace Leguar.TotalJSON
 			{
 				c = reader.ReadChar();
 			}
-			int num;
+			int state;
 			if (c == '0')
 			{
 				c = reader.ReadChar();
 				if (c == '.')
 				{
-					num = 5;
+					state = 5;
 				}
 				else
 				{
@@ -422,7 +422,7 @@ namespace Leguar.TotalJSON
 					{
 						return true;
 					}
-					num = 7;
+					state = 7;
 				}
 			}
 			else
@@ -431,20 +431,20 @@ namespace Leguar.TotalJSON
 				{
 					return false;
 				}
-				num = 4;
+				state = 4;
 			}
 			while (true)
 			{
 				c = reader.ReadChar();
-				if (num == 4)
+				if (state == 4)
 				{
 					if (c >= '0' && c <= '9')
 					{
-						num = 4;
+						state = 4;
 					}
 					else if (c == '.')
 					{
-						num = 5;
+						state = 5;
 					}
 					else
 					{
@@ -452,22 +452,22 @@ namespace Leguar.TotalJSON
 						{
 							return true;
 						}
-						num = 7;
+						state = 7;
 					}
 				}
-				else if (num == 5)
+				else if (state == 5)
 				{
 					if (c < '0' || c > '9')
 					{
 						return false;
 					}
-					num = 6;
+					state = 6;
 				}
-				else if (num == 6)
+				else if (state == 6)
 				{
 					if (c >= '0' && c <= '9')
 					{
-						num = 6;
+						state = 6;
 					}
 					else
 					{
@@ -475,10 +475,10 @@ namespace Leguar.TotalJSON
 						{
 							return true;
 						}
-						num = 7;
+						state = 7;
 					}
 				}
-				else if (num == 7)
+				else if (state == 7)
 				{
 					if (c != '+' && c != '-')
 					{
@@ -486,7 +486,7 @@ namespace Leguar.TotalJSON
 						{
 							return false;
 						}
-						num = 9;
+						state = 9;
 					}
 					else
 					{
@@ -495,10 +495,10 @@ namespace Leguar.TotalJSON
 						{
 							return false;
 						}
-						num = 9;
+						state = 9;
 					}
 				}
-				else if (num == 9 && (c < '0' || c > '9'))
+				else if (state == 9 && (c < '0' || c > '9'))
 				{
 					return true;
 				}
@@ -508,67 +508,67 @@ namespace Leguar.TotalJSON
 		private static string ValidateNumber(string value)
 		{
 			int length = value.Length;
-			int num = 1;
+			int state = 1;
 			for (int i = 0; i < length; i++)
 			{
 				char c = value[i];
-				if (num == 1)
+				if (state == 1)
 				{
 					if (c == '-')
 					{
-						num = 2;
+						state = 2;
 						continue;
 					}
 					if (c == '0')
 					{
-						num = 3;
+						state = 3;
 						continue;
 					}
 					if (c >= '1' && c <= '9')
 					{
-						num = 4;
+						state = 4;
 						continue;
 					}
 					return "Invalid character '" + c + "' in array at index ";
 				}
-				else if (num == 2)
+				else if (state == 2)
 				{
 					if (c == '0')
 					{
-						num = 3;
+						state = 3;
 						continue;
 					}
 					if (c >= '1' && c <= '9')
 					{
-						num = 4;
+						state = 4;
 						continue;
 					}
 					return "Invalid character '" + c + "' in array at index ";
 				}
-				else if (num == 3)
+				else if (state == 3)
 				{
 					if (c == '.')
 					{
-						num = 5;
+						state = 5;
 						continue;
 					}
 					if (c == 'e' || c == 'E')
 					{
-						num = 7;
+						state = 7;
 						continue;
 					}
 					return "Invalid character '" + c + "' in array at index ";
 				}
-				else if (num == 4)
+				else if (state == 4)
 				{
 					if (c == '.')
 					{
-						num = 5;
+						state = 5;
 						continue;
 					}
 					if (c == 'e' || c == 'E')
 					{
-						num = 7;
+						state = 7;
 						continue;
 					}
 					if (c < '0' || c > '9')
@@ -577,19 +577,19 @@ namespace Leguar.TotalJSON
 					}
 					continue;
 				}
-				else if (num == 5)
+				else if (state == 5)
 				{
 					if (c < '0' || c > '9')
 					{
 						return "Invalid character '" + c + "' in array at index ";
 					}
-					num = 6;
+					state = 6;
 				}
-				else if (num == 6)
+				else if (state == 6)
 				{
 					if (c == 'e' || c == 'E')
 					{
-						num = 7;
+						state = 7;
 						continue;
 					}
 					if (c < '0' || c > '9')
@@ -598,32 +598,32 @@ namespace Leguar.TotalJSON
 					}
 					continue;
 				}
-				else if (num == 7)
+				else if (state == 7)
 				{
 					if (c == '+' || c == '-')
 					{
-						num = 8;
+						state = 8;
 						continue;
 					}
 					if (c >= '0' && c <= '9')
 					{
-						num = 9;
+						state = 9;
 						continue;
 					}
 					return "Invalid character '" + c + "' in array at index ";
 				}
-				else if (num == 8)
+				else if (state == 8)
 				{
 					if (c >= '0' && c <= '9')
 					{
-						num = 9;
+						state = 9;
 						continue;
 					}
 					return "Invalid character '" + c + "' in array at index ";
 				}
 				else
 				{
-					if (num != 9)
+					if (state != 9)
 					{
 						continue;
 					}
@@ -633,23 +633,23 @@ namespace Leguar.TotalJSON
 					}
 				}
 			}
-			if (num == 1)
+			if (state == 1)
 			{
 				return "No digits in numeric array";
 			}
-			if (num == 2)
+			if (state == 2)
 			{
 				return "Insufficient digits after sign in numeric array";
 			}
-			if (num == 5)
+			if (state == 5)
 			{
 				return "Insufficient digits after decimal point in numeric array";
 			}
-			if (num == 7)
+			if (state == 7)
 			{
 				return "Insufficient digits in exponent of numeric array";
 			}
-			if (num == 8)
+			if (state == 8)
 			{
 				return "Insufficient digits in exponent of numeric array";
 			}

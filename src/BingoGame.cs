@@ -523,7 +523,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private void ShowCards()
 	{
-		int num = 1;
+		int shown = 1;
 		foreach (BingoCard card in this.myCards)
 		{
 			if (card.rodada == this.RoundIdText.text)
@@ -538,8 +538,8 @@ public partial class BingoGame : MonoBehaviour
 				{
 					gameObject.GetComponent<BingoCard2>().SetNumber(i, card.Numbers[i]);
 				}
-				num++;
-				if (num > this.maxCardViews)
+				shown++;
+				if (shown > this.maxCardViews)
 				{
 					break;
 				}
@@ -547,8 +547,8 @@ public partial class BingoGame : MonoBehaviour
 		}
 		try
 		{
-			float num2 = float.Parse(this.CardPrice) * this.myCards.Count;
-			this.PrizeTotalText.text = this.FormatMoney(num2);
+			float total = float.Parse(this.CardPrice) * this.myCards.Count;
+			this.PrizeTotalText.text = this.FormatMoney(total);
 			this.PrizeTotalText.color = Color.yellow;
 			this.WonText.color = Color.yellow;
 			this.HeaderOutline.enabled = true;
@@ -561,7 +561,7 @@ public partial class BingoGame : MonoBehaviour
 
 	private void AddWinnings(int cardId, int stage, float amount)
 	{
-		bool flag = false;
+		bool ownCard = false;
 		Debug.Log(LiteralText.bgg("") + cardId.ToString());
 		for (int i = 0; i < this.cardIds.Count; i++)
 		{
@@ -569,12 +569,12 @@ public partial class BingoGame : MonoBehaviour
 			if (this.cardIds[i] == cardId)
 			{
 				Debug.Log(LiteralText.bgg(""));
-				flag = true;
+				ownCard = true;
 				this.wonAmount += amount;
 				break;
 			}
 		}
-		if (flag)
+		if (ownCard)
 		{
 			if (stage > 2)
 			{
@@ -631,66 +631,64 @@ public partial class BingoGame : MonoBehaviour
 				}
 			}
 		}
-		int num = 15;
-		if (this.allCards.Count < num)
+		int rowCount = 15;
+		if (this.allCards.Count < rowCount)
 		{
-			num = this.allCards.Count;
+			rowCount = this.allCards.Count;
 		}
-		RowData[] array = new RowData[num];
-		for (int m = 0; m < num; m++)
+		RowData[] rows = new RowData[rowCount];
+		for (int m = 0; m < rowCount; m++)
 		{
-			array[m] = new RowData();
-			array[m].Title = this.allCards[m].PlayerName.ToUpper() + LiteralText.bgh("aQ==") + this.allCards[m].CardNumber.ToString();
+			rows[m] = new RowData();
+			rows[m].Title = this.allCards[m].PlayerName.ToUpper() + LiteralText.bgh("aQ==") + this.allCards[m].CardNumber.ToString();
 			if (this.prizeStage < 1)
 			{
-				array[m].Values = this.allCards[m].GetRow1Numbers();
-				array[m].Badge = 1;
+				rows[m].Values = this.allCards[m].GetRow1Numbers();
+				rows[m].Badge = 1;
 				if (this.allCards[m].GetBestGroup(this.prizeStage) > -1)
 				{
-					int num2 = this.allCards[m].GetBestGroup(this.prizeStage);
-					string[] array2 = this.allCards[m].GetUnmarkedInGroup(num2);
+					int bestGroup = this.allCards[m].GetBestGroup(this.prizeStage);
+					string[] missing = this.allCards[m].GetUnmarkedInGroup(bestGroup);
 					if ((this.prizeStage == -1 && (this.allCards[m].Row0HasFour || this.allCards[m].Row1HasFour || this.allCards[m].Row2HasFour)) || (this.prizeStage == 0 && (this.allCards[m].Row0Complete || this.allCards[m].Row1Complete || this.allCards[m].Row2Complete)))
 					{
-						string[] array3 = new string[]
+						rows[m].Values = new string[]
 						{
 							LiteralText.bgh("Dw==")
 						};
-						array[m].Values = array3;
-						array[m].Badge = 255;
+						rows[m].Badge = 255;
 					}
 					else
 					{
-						array[m].Values = array2;
-						array[m].Badge = num2;
+						rows[m].Values = missing;
+						rows[m].Badge = bestGroup;
 					}
 				}
 			}
 			else
 			{
-				string[] array4 = this.allCards[m].GetUnmarkedNumbers();
-				if (array4.Length <= 5)
+				string[] unmarked = this.allCards[m].GetUnmarkedNumbers();
+				if (unmarked.Length <= 5)
 				{
-					array[m].Values = array4;
+					rows[m].Values = unmarked;
 				}
 				else
 				{
-					array[m].Values = new string[5];
+					rows[m].Values = new string[5];
 					for (int n = 0; n < 5; n++)
 					{
-						array[m].Values[n] = array4[n];
+						rows[m].Values[n] = unmarked[n];
 					}
 				}
-				if (array4.Length == 0)
+				if (unmarked.Length == 0)
 				{
-					string[] array5 = new string[]
+					rows[m].Values = new string[]
 					{
 						LiteralText.bgh("Dw==")
 					};
-					array[m].Values = array5;
 				}
 			}
 		}
-		this.CardDealer.ShowItems(array, this.prizeStage);
+		this.CardDealer.ShowItems(rows, this.prizeStage);
 		base.StartCoroutine(this.CheckPrizes());
 	}
 
@@ -741,12 +739,12 @@ public partial class BingoGame : MonoBehaviour
 				this.winningCards.Add(card);
 			}
 		}
-		float num = 0f;
+		float share = 0f;
 		string text = string.Empty;
 		int count = this.winningCards.Count;
 		if (stage == 0)
 		{
-			num = this.firstPrizeValue / count;
+			share = this.firstPrizeValue / count;
 			this.Announcer.PlayTapClip();
 			if (this.fantasia.IsOn)
 			{
@@ -754,12 +752,12 @@ public partial class BingoGame : MonoBehaviour
 			}
 			else
 			{
-				text = num.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
+				text = share.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
 			}
 		}
 		if (stage == 1)
 		{
-			num = this.secondPrizeValue / count;
+			share = this.secondPrizeValue / count;
 			this.Announcer.PlaySwipeClip();
 			if (this.fantasia.IsOn)
 			{
@@ -767,12 +765,12 @@ public partial class BingoGame : MonoBehaviour
 			}
 			else
 			{
-				text = num.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
+				text = share.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
 			}
 		}
 		if (stage == 2)
 		{
-			num = this.thirdPrizeValue / count;
+			share = this.thirdPrizeValue / count;
 			this.Announcer.PlayFeedbackClip();
 			if (this.fantasia.IsOn)
 			{
@@ -780,12 +778,12 @@ public partial class BingoGame : MonoBehaviour
 			}
 			else
 			{
-				text = num.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
+				text = share.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
 			}
 		}
 		if (stage == 3)
 		{
-			num = (this.thirdPrizeValue + this.accumulatedValue) / count;
+			share = (this.thirdPrizeValue + this.accumulatedValue) / count;
 			this.Announcer.PlayBonusClip();
 			if (this.fantasia.IsOn)
 			{
@@ -793,7 +791,7 @@ public partial class BingoGame : MonoBehaviour
 			}
 			else
 			{
-				text = num.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
+				text = share.ToString(LiteralText.bgi("/Q=="), this.culture).Replace(LiteralText.bgi("zCQ="), string.Empty);
 			}
 		}
 		if (this.fantasia.IsOn)
@@ -808,45 +806,45 @@ public partial class BingoGame : MonoBehaviour
 		{
 			this.ResultTable.SelectedName = text;
 		}
-		BingoCard[] array = new BingoCard[count];
+		BingoCard[] winners = new BingoCard[count];
 		for (int i = 0; i < count; i++)
 		{
-			array[i] = new BingoCard();
-			array[i].PlayerName = this.winningCards[i].PlayerName;
-			array[i].CardNumber = this.winningCards[i].CardNumber;
+			winners[i] = new BingoCard();
+			winners[i].PlayerName = this.winningCards[i].PlayerName;
+			winners[i].CardNumber = this.winningCards[i].CardNumber;
 			if (stage == 0)
 			{
 				this.winnerEntry.GetFirstRows().Add(new string[]
 				{
-					array[i].PlayerName,
-					array[i].CardNumber.ToString()
+					winners[i].PlayerName,
+					winners[i].CardNumber.ToString()
 				});
 			}
 			if (stage == 1)
 			{
 				this.winnerEntry.GetSecondRows().Add(new string[]
 				{
-					array[i].PlayerName,
-					array[i].CardNumber.ToString()
+					winners[i].PlayerName,
+					winners[i].CardNumber.ToString()
 				});
 			}
 			if (stage == 2 || stage == 3)
 			{
 				this.winnerEntry.GetThirdRows().Add(new string[]
 				{
-					array[i].PlayerName,
-					array[i].CardNumber.ToString()
+					winners[i].PlayerName,
+					winners[i].CardNumber.ToString()
 				});
 			}
 			for (int j = 0; j < 15; j++)
 			{
-				int num2 = this.winningCards[i].Numbers[j];
-				array[i].Numbers[j] = num2;
+				int number = this.winningCards[i].Numbers[j];
+				winners[i].Numbers[j] = number;
 				for (int k = 0; k < this.drawnNumbers.Count; k++)
 				{
-					if (this.drawnNumbers[k] == num2)
+					if (this.drawnNumbers[k] == number)
 					{
-						array[i].Marked[j] = true;
+						winners[i].Marked[j] = true;
 						break;
 					}
 				}
@@ -857,12 +855,12 @@ public partial class BingoGame : MonoBehaviour
 		{
 			this.PlayHistory.entries.Add(this.winnerEntry);
 		}
-		float num3 = 23f;
-		if (array.Length > 9)
+		float duration = 23f;
+		if (winners.Length > 9)
 		{
-			num3 += 3f * array.Length;
+			duration += 3f * winners.Length;
 		}
-		this.ShowWinnerResult(array, stage, num3);
+		this.ShowWinnerResult(winners, stage, duration);
 	}
 
 	private void ResetCardViews()
@@ -877,10 +875,10 @@ public partial class BingoGame : MonoBehaviour
 	{
 		for (int i = 0; i < values.Length; i++)
 		{
-			int num = values[i];
-			int num2 = UnityEngine.Random.Range(i, values.Length);
-			values[i] = values[num2];
-			values[num2] = num;
+			int value = values[i];
+			int other = UnityEngine.Random.Range(i, values.Length);
+			values[i] = values[other];
+			values[other] = value;
 		}
 	}
 
@@ -1321,7 +1319,7 @@ public partial class BingoGame : MonoBehaviour
 							minute
 						});
 					}
-					int num4 = this.SecondsBetween(this.BreakStart, this.ServerTime);
+					int secondsSinceBreak = this.SecondsBetween(this.BreakStart, this.ServerTime);
 					if (float.TryParse(array[13], out this.drawInterval))
 					{
 						this.drawInterval = float.Parse(array[13]);
@@ -1330,7 +1328,7 @@ public partial class BingoGame : MonoBehaviour
 					{
 						this.drawInterval = 5f;
 					}
-					Debug.Log(LiteralText.bfp("") + num4);
+					Debug.Log(LiteralText.bfp("") + secondsSinceBreak);
 					if (this.TurnStage == -1 && this.cardsLoaded)
 					{
 						this.LoadRoundCards();
@@ -1483,16 +1481,16 @@ public partial class BingoGame : MonoBehaviour
 					{
 						LiteralText.bfp("ow==")[0]
 					});
-					int num5 = 0;
+					int rowCount = 0;
 					foreach (string row2 in array6)
 					{
 						this.AddPrizeRow(row2.Split(new char[]
 						{
 							LiteralText.bfp("wA==")[0]
 						}));
-						num5++;
+						rowCount++;
 					}
-					hasPrizes = (num5 > 0);
+					hasPrizes = (rowCount > 0);
 					if (hasPrizes && AppConfig.IsSessionReady)
 					{
 						Debug.Log(LiteralText.bfp(""));
@@ -1505,8 +1503,8 @@ public partial class BingoGame : MonoBehaviour
 				}
 				if (array.Length > 5)
 				{
-					float num3 = 0f;
-					if (float.TryParse(array[5], out num3))
+					float value = 0f;
+					if (float.TryParse(array[5], out value))
 					{
 						Debug.LogError(LiteralText.bfp("") + array[5]);
 					}
@@ -1971,31 +1969,31 @@ public partial class BingoGame : MonoBehaviour
 		if (values.Length >= 7)
 		{
 			string rodada = values[0];
-			float num = float.Parse(values[1]);
-			float num2 = float.Parse(values[2]);
-			float num3 = float.Parse(values[3]);
+			float prizeValue = float.Parse(values[1]);
+			float secondValue = float.Parse(values[2]);
+			float thirdValue = float.Parse(values[3]);
 			rodada = values[4];
-			float num4 = float.Parse(values[5]);
-			float num5 = num;
+			float firstValue = float.Parse(values[5]);
+			float offerValue = prizeValue;
 			if (values.Length >= 8)
 			{
-				num5 = float.Parse(values[7]);
+				offerValue = float.Parse(values[7]);
 			}
 			RoundOffer row = new RoundOffer();
 			row.rodada = rodada;
-			row.PrizeValue = this.FormatMoney(num);
-			row.FirstValue = this.FormatMoney(num4);
-			row.SecondValue = this.FormatMoney(num2);
-			row.ThirdValue = this.FormatMoney(num3);
+			row.PrizeValue = this.FormatMoney(prizeValue);
+			row.FirstValue = this.FormatMoney(firstValue);
+			row.SecondValue = this.FormatMoney(secondValue);
+			row.ThirdValue = this.FormatMoney(thirdValue);
 			row.RoundTitle = values[0];
-			row.OfferValue = this.FormatMoney(num5);
+			row.OfferValue = this.FormatMoney(offerValue);
 			row.Note = string.Empty;
 			if (values.Length >= 10 && int.Parse(values[8]) > 0)
 			{
 				row.Note = LocalizedText.FormatTemplate(values[8], values[9]);
 			}
 			this.PrizeRows.Add(row);
-			if (num5 != num)
+			if (offerValue != prizeValue)
 			{
 				this.DeferredRows.Add(row);
 			}
@@ -2558,11 +2556,11 @@ public partial class BingoGame : MonoBehaviour
 						BingoCard card = new BingoCard();
 						card.Numbers = new int[15];
 						card.Position = i + 1;
-						bool flag = false;
+						bool hasRound = false;
 						if (array3.Length >= 17)
 						{
 							card.rodada = array3[16];
-							flag = true;
+							hasRound = true;
 						}
 						for (int j = 0; j < 15; j++)
 						{
@@ -2570,16 +2568,16 @@ public partial class BingoGame : MonoBehaviour
 						}
 						card.CardNumber = cardNumber;
 						card.PlayerName = LiteralText.bfw("CWFydGVsYQ==");
-						if (flag && card.rodada == this.cardsRound)
+						if (hasRound && card.rodada == this.cardsRound)
 						{
 							this.myCards.Add(card);
 							this.cardIds.Add(cardNumber);
 						}
-						else if (flag && card.rodada != this.cardsRound)
+						else if (hasRound && card.rodada != this.cardsRound)
 						{
 							Debug.LogError(LiteralText.bfw("CWFydGVsYTog") + card.CardNumber + LiteralText.bfw("") + card.rodada + LiteralText.bfw("amUgbmFvIGE6IA==") + this.cardsRound);
 						}
-						else if (!flag)
+						else if (!hasRound)
 						{
 							this.myCards.Add(card);
 							this.cardIds.Add(cardNumber);
@@ -2597,13 +2595,13 @@ public partial class BingoGame : MonoBehaviour
 					this.FooterOutline.enabled = false;
 					Debug.Log(LiteralText.bfw(""));
 				}
-				int num = this.myCards.Count + 1;
+				int position = this.myCards.Count + 1;
 				foreach (BingoCard card2 in this.extraCards)
 				{
-					card2.Position = num;
+					card2.Position = position;
 					this.myCards.Add(card2);
 					this.cardIds.Add(card2.CardNumber);
-					num++;
+					position++;
 				}
 				this.ClearCardObjects();
 				this.ShowCards();
@@ -2612,13 +2610,13 @@ public partial class BingoGame : MonoBehaviour
 		if (!AppConfig.IsSessionReady)
 		{
 			Debug.LogError(LiteralText.bfw("JGw="));
-			int num2 = this.myCards.Count + 1;
+			int position = this.myCards.Count + 1;
 			foreach (BingoCard card3 in this.extraCards)
 			{
-				card3.Position = num2;
+				card3.Position = position;
 				this.myCards.Add(card3);
 				this.cardIds.Add(card3.CardNumber);
-				num2++;
+				position++;
 			}
 			this.ClearCardObjects();
 			this.ShowCards();
@@ -2838,11 +2836,11 @@ public partial class BingoGame : MonoBehaviour
 					BingoCard card = new BingoCard();
 					card.Numbers = new int[15];
 					card.Position = i + 1;
-					bool flag = false;
+					bool hasRound = false;
 					if (array3.Length >= 17)
 					{
 						card.rodada = array3[16];
-						flag = true;
+						hasRound = true;
 					}
 					for (int j = 0; j < 15; j++)
 					{
@@ -2850,16 +2848,16 @@ public partial class BingoGame : MonoBehaviour
 					}
 					card.CardNumber = cardNumber;
 					card.PlayerName = LiteralText.bgs("CWFydGVsYQ==");
-					if (flag && card.rodada == this.cardsRound)
+					if (hasRound && card.rodada == this.cardsRound)
 					{
 						this.myCards.Add(card);
 						this.cardIds.Add(cardNumber);
 					}
-					else if (flag && card.rodada != this.cardsRound)
+					else if (hasRound && card.rodada != this.cardsRound)
 					{
 						Debug.LogError(LiteralText.bgs("CWFydGVsYTog") + card.CardNumber + LiteralText.bgs("") + card.rodada + LiteralText.bgs("amUgbmFvIGE6IA==") + this.cardsRound);
 					}
-					else if (!flag)
+					else if (!hasRound)
 					{
 						this.myCards.Add(card);
 						this.cardIds.Add(cardNumber);
@@ -2877,13 +2875,13 @@ public partial class BingoGame : MonoBehaviour
 				this.FooterOutline.enabled = false;
 				Debug.Log(LiteralText.bgs(""));
 			}
-			int num = this.myCards.Count + 1;
+			int position = this.myCards.Count + 1;
 			foreach (BingoCard card2 in this.extraCards)
 			{
-				card2.Position = num;
+				card2.Position = position;
 				this.myCards.Add(card2);
 				this.cardIds.Add(card2.CardNumber);
-				num++;
+				position++;
 			}
 			this.ClearCardObjects();
 			this.ShowCards();
@@ -3593,44 +3591,44 @@ public partial class BingoGame : MonoBehaviour
 	private string FormatTimeLeft(DateTime start, DateTime breakStart, DateTime serverTime, int mode = 0)
 	{
 		TimeSpan timeSpan = start - serverTime;
-		int num = (int)timeSpan.TotalMilliseconds / 60000;
+		int totalMinutes = (int)timeSpan.TotalMilliseconds / 60000;
 		if (mode == 0)
 		{
-			int num3 = num / 60;
-			int num4 = num - num3 * 60;
+			int hours = totalMinutes / 60;
+			int minutes = totalMinutes - hours * 60;
 			string text = LiteralText.bht("");
-			if (num3 > 0)
+			if (hours > 0)
 			{
-				if (num3 == 1)
+				if (hours == 1)
 				{
-					text = text + num3.ToString() + LiteralText.bht("");
+					text = text + hours.ToString() + LiteralText.bht("");
 				}
 				else
 				{
-					text = text + num3.ToString() + LiteralText.bht("");
+					text = text + hours.ToString() + LiteralText.bht("");
 				}
-				if (num4 > 0)
+				if (minutes > 0)
 				{
 					text += LiteralText.bht("");
-					if (num4 == 1)
+					if (minutes == 1)
 					{
-						text = text + num4.ToString() + LiteralText.bht("");
+						text = text + minutes.ToString() + LiteralText.bht("");
 					}
 					else
 					{
-						text = text + num4.ToString() + LiteralText.bht("");
+						text = text + minutes.ToString() + LiteralText.bht("");
 					}
 				}
 			}
-			else if (num4 > 0)
+			else if (minutes > 0)
 			{
-				if (num4 == 1)
+				if (minutes == 1)
 				{
-					text = text + num4.ToString() + LiteralText.bht("");
+					text = text + minutes.ToString() + LiteralText.bht("");
 				}
 				else
 				{
-					text = text + num4.ToString() + LiteralText.bht("");
+					text = text + minutes.ToString() + LiteralText.bht("");
 				}
 			}
 			else
